@@ -1,0 +1,25 @@
+namespace Clarity.FileAccessor
+{
+    //keep in synch with the ProjectWiseFileProvider
+    public static class ProjectWiseSettingsConsts
+    {
+        public const string OverridePath = "Override ProjectWise Local Path";
+        public const string CheckOutForExistingFiles = "CheckOutForExistingFiles";
+        public const string ReloginIntervalInMinutes = "ReloginIntervalInMinutes";
+        public const string UseIMSLogin = "UseIMSLogin";
+
+
+        public static string FormatDSName(string server, string ds)
+        {
+            return server + ":" + ds;
+        }
+
+        //previous options
+        public const string DEFAULT_KEY = "DEFAULT_CLARITY_PROJECTWISELOGIN";
+        public const double ReloginInterval = 5;
+        public const string Server = "Server";
+        public const string Database = "Database";
+        public const string UserName = "Username";
+        public const string Password = "Password";
+    }
+}

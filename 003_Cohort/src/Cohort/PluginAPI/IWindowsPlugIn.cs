@@ -1,0 +1,7 @@
+namespace Cohort.PluginAPI
+{
+    public interface IWindowsPlugIn
+    {
+        void Initialize(ExecuteContext context, PluginExtraData pluginExtraData);
+    }
+}

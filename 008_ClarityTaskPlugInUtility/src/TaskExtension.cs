@@ -1,0 +1,45 @@
+using Cohort.PluginAPI;
+using Task = Cohort.PluginAPI.Task;
+
+namespace Clarity.TaskPlugInUtility
+{
+    public static class TaskExtension
+    {
+        public static void SetErrorMessage(this Task t, string s, bool add=false)
+        {
+            if (add && t.ErrorMessage == "")
+            {
+                t.ErrorMessage += s;
+            }
+            t.ErrorMessage = s;
+        }
+        public static void SetErrorMessage(this Task t, string s, Task.TargetErrorType type, bool errorStatus)
+        {
+            t.ErrorMessage = s;
+            t.ErrorType = type;
+            if (errorStatus)
+            {
+                t.Status = Task.TaskStatusEnum.ConfigurationError;
+            }
+        }
+
+        public static void SetErrorMessage(this Task t, string s, Task.TargetErrorType type, bool errorStatus, bool add = false)
+        {                      
+            if (add && t.ErrorMessage == "")
+            {
+                t.ErrorMessage += s;
+            }
+            t.ErrorMessage = s;
+            t.ErrorType = type;
+            if (errorStatus)
+            {
+                t.Status = Task.TaskStatusEnum.ConfigurationError;
+            }
+        }
+
+        public static bool IsBIM360DocTarget(this Task t)
+        {
+            return t.TargetType.ToUpper().StartsWith("BIM360");
+        }
+    }
+}
