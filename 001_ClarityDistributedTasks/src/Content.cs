@@ -4,7 +4,6 @@
  * than a copy. The constructor is internal, so only this library creates instances.
  */
 using Clarity.DistributedTasks.ContentService;
-using Clarity.Tasks.Extensions;
 using System.ServiceModel;
 
 namespace Clarity.DistributedTasks

@@ -20,25 +20,21 @@ using System.Collections.Generic;
 
 namespace Clarity.DistributedTasks
 {
-    class ProjectPluginSettingsManager : WebServiceManager, IProjectPluginSettings
+    class ProjectPluginSettingsManager : OnPremRestClientBase, IProjectPluginSettings
     {
         private static ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        private readonly string _hostName;
-        private RestClient _restClient;
-        private readonly bool _secure;
 
         /// <summary>
         /// When no stored HostConfig matches, the given name is used as is, over plain http.
         /// </summary>
         internal ProjectPluginSettingsManager(string hostName)
+            : base(hostName, false)
         {
             //needs to be instantiated w/ hostname to spark the REST calls to GET plugin info for middle-tier rest plugins
-            _hostName = hostName;
-            _secure = false;
             var hostConfig = HostConfig.GetHostConfig(hostName);
             if (hostConfig != null)
             {
-                _hostName = hostConfig.HostName;
+                _server = hostConfig.HostName;
                 _secure = hostConfig.Secure;
             }
         }
@@ -66,16 +62,6 @@ namespace Clarity.DistributedTasks
                 return null;
         }
 
-        private RestClient getRESTClient()
-        {
-            if (_restClient != null)
-                return _restClient;
-
-            _restClient = new RestClient("http" + (_secure == true ? "s" : "") + "://" + _hostName + "/CentralServerWebServices");
-            return _restClient;
-        }
-
-
         private Dictionary<string, string> getFromCache(string projecType, string projectId, Func<Dictionary<string, string>> func)
         {
             var cache = MemoryCache.Default;
@@ -95,47 +81,6 @@ namespace Clarity.DistributedTasks
                 cache.Add(new CacheItem(key, result), expiration);
             }
             return result;
-        }
-
-        private void checkResponse(string reqName, IRestRequest request, IRestResponse response, params HttpStatusCode[] acceptable)
-        {
-            // Any status in the acceptable list returns quietly, and params allows several.
-            if (acceptable.Contains(response.StatusCode))
-                return;
-
-            string msg = reqName + " Error: " + response.StatusDescription + ": " + response.Content;
-            if (response.ErrorException != null)
-                msg += " Exception: " + response.ErrorException.GetType().Name + ": " + response.ErrorException.Message;
-            if (!string.IsNullOrEmpty(response.ErrorMessage))
-                msg += " Message: " + response.ErrorMessage;
-
-            logResponse(msg, request, response);
-
-            // RestSharp reports status 0 when no HTTP response arrived, so that case becomes a
-            // TimeoutException. Every other failing status becomes an ApplicationException. Both
-            // carry the transport exception as the inner exception.
-            if (response.StatusCode == 0)
-            {
-                //this is a timeout or connectivity problem
-                throw new TimeoutException(msg + " Timeout/Connectivity", response.ErrorException);
-            }
-            else
-            {
-                throw new ApplicationException(msg, response.ErrorException);
-            }
-        }
-
-        private void logResponse(string msg, IRestRequest req, IRestResponse response)
-        {
-            // Builds a report of the method and resource, the message, and both the request and
-            // the response serialized as JSON.
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine("REST ERROR ON: " + req.Method.ToString() + ": " + req.Resource);
-            sb.AppendLine("ERROR: " + msg);
-            sb.AppendLine("---------RequestData-------");
-            sb.AppendLine(JsonConvert.SerializeObject(req));
-            sb.AppendLine("---------ResponseData--------");
-            sb.AppendLine(JsonConvert.SerializeObject(response));
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Clarity.DistributedTasks.Interfaces;
 using Clarity.DistributedTasks.Proxies;
 using Clarity.DistributedTasks.Helpers;
-using Clarity.DistributedTasks.UserInterfaces;
 using System.Net.Http;
 using RestSharp;
 using System.Net.Http.Headers;
@@ -73,7 +72,7 @@ namespace Clarity.DistributedTasks
 
             EncryptionHelper.SetForceFIPS(FIPSEncryption);
 
-            var password = EncryptionHelper.Encrypt(hc.Password, KEYTRANSMIT);
+            var password = EncryptionHelper.Encrypt(hc.Password, KEYTRANSMIT, true);
             //Get a token from the server
             _token = _client.ClaritySignIn(hc.UserName, password, Environment.MachineName);
             if (String.IsNullOrEmpty(_token))
@@ -91,7 +90,7 @@ namespace Clarity.DistributedTasks
             {
                 value = value.Substring(signature.Length);
             }
-            return EncryptionHelper.Decrypt(value, KEYTRANSMIT);
+            return EncryptionHelper.Decrypt(value, KEYTRANSMIT, true);
         }
         public string GetServerName(string userName, bool secure = true)
         {

@@ -53,6 +53,9 @@ namespace Clarity.SysUtils
 
         internal static bool startsWithBlocked(string dir, string systemDirectory, Action<string> log)
         {
+            if (string.IsNullOrEmpty(systemDirectory))
+                return false;
+
             if (dir.ToLower().StartsWith(systemDirectory.ToLower()))
             {
                 log($"Directory {dir} is in blocked area: {systemDirectory}");

@@ -31,7 +31,7 @@ namespace Clarity.TaskPlugInUtility
 
             string targetFile = FileAccessorTaskUtils.GetTargetFileName(file, outputFolder, appendDateToFile);
 
-            if (filesDownloaded.ContainsFullFile(file.Name))
+            if (filesDownloaded.ContainsFullFile(targetFile))
             {
                 _t.AddToLog("  => File " + Path.GetFileName(file.Name) + " has already been downloaded. Ignore.");
                 return targetFile;
@@ -50,9 +50,9 @@ namespace Clarity.TaskPlugInUtility
 
             var docs = this.GetProjectAccessor("", file.ExternalId);
 
-            FilesDownloaded dwnFiles = docs.Download(CreateDownloadData(string.IsNullOrEmpty(file.ExternalId) ? file.ExternalId : file.Name, targetFile, false));
+            FilesDownloaded dwnFiles = docs.Download(CreateDownloadData(!string.IsNullOrEmpty(file.ExternalId) ? file.ExternalId : file.Name, targetFile, false));
     
-            if (dwnFiles == null && dwnFiles.Count == 0)
+            if (dwnFiles == null || dwnFiles.Count == 0)
             {
                 throw new ApplicationException("Unable to find download file: " + fileName);
             }
@@ -90,12 +90,12 @@ namespace Clarity.TaskPlugInUtility
 
             if (!FileAccessorTaskUtils.IsBIM360DOCS(api, hubType))
             {
-                throw new ClarityException("Document does not seem to be BIM360 but is being used in a BIM360 file accessor.", TaskErrorCodes.ClarityErrorCode.TYPE_NOT_FOUND);
+                throw new ClarityException("Document does not seem to be BIM360 but is being used in a BIM360 file accessor.", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
 
             if (_myFA == null)
             {
-                throw new ClarityException("Unable to get BIM360 file accessor instance!", TaskErrorCodes.ClarityErrorCode.TYPE_NOT_FOUND);
+                throw new ClarityException("Unable to get BIM360 file accessor instance!", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
 
 
@@ -112,7 +112,7 @@ namespace Clarity.TaskPlugInUtility
 
             if (fileAccessorProjectData == null)
             {
-                throw new Cohort.PluginAPI.ClarityException("Invalid BIM360FileAccessorProjectData object!", TaskErrorCodes.ClarityErrorCode.CLOUD_BIM360_FILE_ACTION_FAILED, Task.TargetErrorType.TARGET);
+                throw new Cohort.PluginAPI.ClarityException("Invalid BIM360FileAccessorProjectData object!", TaskErrorCodes.ClarityErrorCode.BIM360GeneralError, Task.TargetErrorType.Revit);
             }
 
             _myFA.DefaultLogFunction = t.AddToLog;

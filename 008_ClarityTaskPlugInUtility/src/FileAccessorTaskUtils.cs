@@ -25,7 +25,7 @@ namespace Clarity.TaskPlugInUtility
 
         public static IFileAccessorTaskUtils GetFileAccessorUtils(Task t, IDictionary<string, IProjectFileAccessor> mgr, string appVersion)
         {
-            switch (t.TargetType)
+            switch (t.TargetType.ToUpper())
             {
                 case "REVITSERVER":
                     return new RevitServerTaskFileAccessorUtil(t, mgr[t.TargetType.ToUpper()], appVersion);
@@ -41,7 +41,7 @@ namespace Clarity.TaskPlugInUtility
                     return new FileTaskFileAccessorUtil(t, appVersion);
                     
                 default:
-                    throw new ClarityException("No file accessor found for " + t.TargetType.ToUpper() + "!", TaskErrorCodes.ClarityErrorCode.TYPE_NOT_FOUND);
+                    throw new ClarityException("No file accessor found for " + t.TargetType.ToUpper() + "!", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
         }
 

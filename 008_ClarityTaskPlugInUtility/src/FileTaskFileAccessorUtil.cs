@@ -26,7 +26,7 @@ namespace Clarity.TaskPlugInUtility
 
             string targetFile = FileAccessorTaskUtils.GetTargetFileName(file, outputFolder, appendDateToFile);
 
-            if (filesDownloaded.ContainsFullFile(file.Name))
+            if (filesDownloaded.ContainsFullFile(targetFile))
             {
                 _t?.AddToLog("  => File " + Path.GetFileName(file.Name) + " has already been downloaded. Ignore.");
                 return targetFile;

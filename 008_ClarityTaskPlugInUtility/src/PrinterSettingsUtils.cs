@@ -1,4 +1,4 @@
-using Clarity.PluginAPI.TaskErrorCodes;
+using static Clarity.PluginAPI.TaskErrorCodes;
 using Cohort.PluginAPI;
 using System;
 using System.Drawing.Printing;
@@ -50,13 +50,13 @@ namespace Clarity.TaskPlugInUtility
             }
             if (!found)
             {
-                throw new ClarityException("The specified printer: " + name + " was not found on this computer.", ClarityErrorCode.PlotterError, Cohort.PluginAPI.Task.TargetErrorType.Result);
+                throw new ClarityException("The specified printer: " + name + " was not found on this computer.", ClarityErrorCode.ClarityPrintError, Cohort.PluginAPI.Task.TargetErrorType.System);
             }
 
             PrinterSettings pInfo = new PrinterSettings { PrinterName = actualName };
             if (!pInfo.IsValid)
             {
-                throw new ClarityException("The specified printer: " + name + " is not valid on this computer.", ClarityErrorCode.PlotterError, Cohort.PluginAPI.Task.TargetErrorType.Result);
+                throw new ClarityException("The specified printer: " + name + " is not valid on this computer.", ClarityErrorCode.ClarityPrintError, Cohort.PluginAPI.Task.TargetErrorType.System);
             }
 
             return pInfo;

@@ -24,7 +24,7 @@ namespace Clarity.TaskPlugInUtility
 
             string targetFile = FileAccessorTaskUtils.GetTargetFileName(file, outputFolder, appendDateToFile);
 
-            if (filesDownloaded.ContainsFullFile(file.Name))
+            if (filesDownloaded.ContainsFullFile(targetFile))
             {
                 _t.AddToLog("  => File " + Path.GetFileName(file.Name) + " has already been downloaded. Ignore.");
                 return targetFile;
@@ -52,7 +52,7 @@ namespace Clarity.TaskPlugInUtility
         {
             if (_myFA == null)
             {
-                throw new ClarityException("Unable to get ProjectWise file accessor instance!", TaskErrorCodes.ClarityErrorCode.TYPE_NOT_FOUND);
+                throw new ClarityException("Unable to get ProjectWise file accessor instance!", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
             _myFA.InitializeProjectData(ProjectWiseServerUtils.getDataForProjectwiseConnection(_t.Project, TaskParameterUtilities.GetClarityProjectId(_t), _t.Server, _t.ProjectExternalDatasource));
 

@@ -31,14 +31,14 @@ namespace Clarity.TaskPlugInUtility
 
             string targetFile = FileAccessorTaskUtils.GetTargetFileName(file, outputFolder, appendDateToFile);
 
-            if (filesDownloaded.ContainsFullFile(file.Name))
+            if (filesDownloaded.ContainsFullFile(targetFile))
             {
                 _t.AddToLog("  => File " + Path.GetFileName(file.Name) + " has already been downloaded. Ignore.");
                 return targetFile;
             }
 
             _t.AddToLog("Downloading Local File from Server: " + _t.Server + " Location: " + file?.ToString(), true);
-            filesDownloaded = this.GetProjectAccessor("", "").Download(CreateDownloadData(file.Name, targetFile, false));
+            filesDownloaded.AddRange(this.GetProjectAccessor("", "").Download(CreateDownloadData(file.Name, targetFile, false)));
 
             _t.AddToLog("Download complete");
 
@@ -61,7 +61,7 @@ namespace Clarity.TaskPlugInUtility
         {
             if (_myFA == null)
             {
-                throw new ClarityException("Unable to get Revit Server file accessor instance!", TaskErrorCodes.ClarityErrorCode.TYPE_NOT_FOUND);
+                throw new ClarityException("Unable to get Revit Server file accessor instance!", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
             _myFA.InitializeProjectData(new FileAccessorProjectData(_t.Project, TaskParameterUtilities.GetClarityProjectId(_t), Path.GetFileName(linkPath)));
 

@@ -19,7 +19,7 @@ namespace Clarity.TaskPlugInUtility
             t.ErrorType = type;
             if (errorStatus)
             {
-                t.Status = Task.TaskStatusEnum.ConfigurationError;
+                t.Status = Task.TaskStatusEnum.Error;
             }
         }
 
@@ -33,7 +33,7 @@ namespace Clarity.TaskPlugInUtility
             t.ErrorType = type;
             if (errorStatus)
             {
-                t.Status = Task.TaskStatusEnum.ConfigurationError;
+                t.Status = Task.TaskStatusEnum.Error;
             }
         }
 

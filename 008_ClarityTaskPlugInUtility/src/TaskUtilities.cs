@@ -6,7 +6,6 @@ using System.Data;
 using Cohort.PluginAPI;
 using System.Text.RegularExpressions;
 using System.IO;
-using Clarity.SysUtils.Impersonation;
 using Clarity.SysUtils;
 using Clarity.DistributedTasks.Proxies;
 using System.Xml;
@@ -105,7 +104,7 @@ namespace Clarity.TaskPlugInUtility
                 target = TextReplace.ReplaceKeyword(target, "[artifactfolder]", artifactPath);
 
             if (target.ToUpper().Contains("[CUSTOM"))
-                target = TextReplace.ReplaceCustomDate(target);
+                target = TextReplace.ReplaceCustomDate(target, (msg) => { t.AddToLog(msg, false); });
 
 
             //added -- 5/2/2017 -- allow shorthand parameters for clarity project and notifications

@@ -12,9 +12,7 @@ using System.Data.SqlClient;
 using Cohort.PluginAPI;
 using System.Collections.Generic;
 using Clarity.SysUtils;
-using Clarity.SysUtils.Impersonation;
 using Clarity.DistributedTasks.Proxies;
-using Clarity.SysUtils.IO.Compression;
 
 namespace Clarity.TaskPlugInUtility
 {

@@ -15,7 +15,6 @@ namespace Clarity.DistributedTasks.ClarityCloud
 
     using Clarity.DistributedTasks.ClarityCloud.Models;
     using Clarity.DistributedTasks.ClarityCloud.Utilities;
-    using Clarity.DistributedTasks.Conversions;
     using Clarity.DistributedTasks.Helpers;
     using Clarity.DistributedTasks.Interfaces;
 
@@ -68,7 +67,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
 
         private const int MAX_CHUNK = 4_000_000; // Cloudflare limits to 4,000,000 (4MB) POST size
 
-        public CloudTaskManager(HostConfig hc, string pROCESSORNAME)
+        public CloudTaskManager(HostConfig hc, string pROCESSORNAME) : base(hc)
         {
             _hostConfig = hc;
             _taskConfig = null;
@@ -211,7 +210,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
                 return null; //no tasks were in the available-to-be-taken folder
 
             var result = TaskFiltering.FilterByProjectSystemVersion(projectSystemFilter, _taskServerType, enableUpgradeTasks, ref psts);
-            if (result == TaskFiltering.FilterByPsvResult.FilterError)
+            if (result == TaskFiltering.FilterResult.FilteringError)
             {
                 //return all tasks unfiltered
                 foreach (var item in cloudTasks)
@@ -339,7 +338,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
         IList<Task> ITaskManager.RetrieveMyTasks(bool allProcessorsOnServer)
         {
             var tasks = new List<Task>();
-            var tasksLocationQueryParam = allProcessorsOnServer ? Enums.QueryTaskServerAssignedType.ToAnyTaskServer.ToString() : Enums.QueryTaskServerAssignedType.ToMyTaskServer.ToString() ;
+            var tasksLocationQueryParam = allProcessorsOnServer ? Models.Enums.QueryTaskServerAssignedType.ToAnyTaskServer.ToString() : Models.Enums.QueryTaskServerAssignedType.ToMyTaskServer.ToString() ;
             var request = new RestRequest($"/Task/Assigned?{tasksLocationQueryParam}", Method.GET);
             request.RequestFormat = DataFormat.Json;
             request.AddHeader("Authorization", $"Bearer {getCloudAuthenticationToken()}");

@@ -54,7 +54,7 @@ namespace Cohort
             }
             else
             {
-                dn = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\" + strFilename;
+                dn = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), strFilename);
             }
             if (!File.Exists(dn))
             {

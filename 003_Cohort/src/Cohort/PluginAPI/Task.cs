@@ -215,15 +215,15 @@ namespace Cohort.PluginAPI
         {
             get
             {
-                return (TargetErrorType?)Enum.Parse(
-                    typeof(TargetErrorType), _task.Status.ToString());
+                return _task.ErrorType == null ? null : (TargetErrorType?)Enum.Parse(
+                    typeof(TargetErrorType), _task.ErrorType.ToString());
             }
             set
             {
                 if (value != null)
                 {
                     _task.ErrorType =
-                       (TaskService.TaskErrorType)Enum.Parse(typeof(TaskService.TaskErrorType), value.Value.ToString());
+                       (Clarity.DistributedTasks.TaskService.TaskErrorType)Enum.Parse(typeof(Clarity.DistributedTasks.TaskService.TaskErrorType), value.Value.ToString());
                 }
             }
         }

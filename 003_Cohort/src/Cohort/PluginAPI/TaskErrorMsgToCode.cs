@@ -2,7 +2,7 @@ namespace Cohort.PluginAPI
 {
     using System;
     using System.Linq;
-    using Clarity.PluginAPI.TaskErrorCodes;
+    using static Clarity.PluginAPI.TaskErrorCodes;
     using System.Collections.Generic;
     using Clarity.DistributedTasks;
 
@@ -115,9 +115,10 @@ namespace Cohort.PluginAPI
 
     public static int getCodeFromErrorMessage(string errMsg)
         {
-            if (_errorMsgToCode.ContainsKey(errMsg))
+            var key = _errorMsgToCode.Keys.Where(k => errMsg.Contains(k)).OrderByDescending(k => k.Length).FirstOrDefault();
+            if (key != null)
             {
-                return (int)_errorMsgToCode[errMsg];
+                return (int)_errorMsgToCode[key];
             }
             else
             {

@@ -1,0 +1,7 @@
+namespace ClarityAPI.Objects
+{
+    public class NewUploadSession
+    {
+        public string SessionId { get; set; }
+    }
+}

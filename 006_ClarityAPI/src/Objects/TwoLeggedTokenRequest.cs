@@ -1,0 +1,8 @@
+namespace ClarityAPI.Objects
+{
+    public class TwoLeggedTokenRequest
+    {
+        public string ClientId { get; set; }
+        public string ClientSecret { get; set; }
+    }
+}
