@@ -247,7 +247,7 @@ namespace Clarity.DistributedTasks
             if (log != null)
                 log(msg);
 
-            return new TaskManager(serverName, TaskManagerConsts.TaskServerProcessingTypes.ClarityRevitTaskServer.ToString());
+            return new TaskManager(serverName, processorName);
         }
 
         private RestClient getRestSharpClient(string hostName = "")
@@ -794,15 +794,16 @@ namespace Clarity.DistributedTasks
 
                 var token = SecurityHelper.GenerateServiceToken();
 
-                getRestFileUpload().UploadFileAsync(token, fileDestination, bytes, parts);
-
-           
                 lock (this)
                 {
                     _activeUploads++;
+                    getRestFileUpload().OnCompletedUpload -= _restFileUpload_OnCompletedUpload;
+                    getRestFileUpload().OnFailedUpload -= _restFileUpload_OnFailedUpload;
                     getRestFileUpload().OnCompletedUpload += _restFileUpload_OnCompletedUpload;
                     getRestFileUpload().OnFailedUpload += _restFileUpload_OnFailedUpload;
                 }
+
+                getRestFileUpload().UploadFileAsync(token, fileDestination, bytes, parts);
             }
         }
 
@@ -1170,7 +1171,8 @@ namespace Clarity.DistributedTasks
                     AbsoluteExpiration = DateTimeOffset.UtcNow.AddMinutes(30)
                 };
 
-                cache.Add(new CacheItem(cacheKey, retVal), policy);
+                if (retVal != null)
+                    cache.Add(new CacheItem(cacheKey, retVal), policy);
             }
             return retVal;
         }
@@ -1286,8 +1288,6 @@ namespace Clarity.DistributedTasks
             {
                 if (_activeUploads >= 1)
                     _activeUploads -= 1;
-                _restFileUpload.OnCompletedUpload -= _restFileUpload_OnCompletedUpload;
-                _restFileUpload.OnFailedUpload -= _restFileUpload_OnFailedUpload;
             }
         }
 
@@ -1298,8 +1298,6 @@ namespace Clarity.DistributedTasks
             {
                 if (_activeUploads >= 1)
                     _activeUploads -= 1;
-                _restFileUpload.OnCompletedUpload -= _restFileUpload_OnCompletedUpload;
-                _restFileUpload.OnFailedUpload -= _restFileUpload_OnFailedUpload;
             }
         }
 

@@ -181,8 +181,8 @@ namespace Clarity.DistributedTasks.ClarityCloud
                         Type = td.taskType,
                         DisplayName = td.taskDisplayName,
                         Configuration = JsonConvert.SerializeObject(td.configuration),
-                        Extensions = td.extensions.ToString(),
-                        Platforms = td.platforms.ToString()
+                        Extensions = string.Join(",", td.extensions),
+                        Platforms = string.Join(",", td.platforms)
                     });
                 }
                 return plugins;

@@ -124,7 +124,8 @@ namespace CentralServer
 
         /// <summary>
         /// Reads the start file: { "Users": {name: password}, "Clients": {id: secret}, "Settings": {...},
-        /// "Projects": [...], "Tasks": [...], "Space": {"project/collection": [...]}, "KeyValues": {...} }.
+        /// "Projects": [...], "Tasks": [...], "Space": {"project/collection": [...]}, "KeyValues": {...},
+        /// and any other "Kind": [records] }.
         /// </summary>
         public void Load( string json )
         {
@@ -144,6 +145,9 @@ namespace CentralServer
                 if ( o["Tasks"] is JArray )
                     foreach ( JObject t in o["Tasks"].OfType<JObject>() )
                         AddTask( t );
+                // any other list: records of that kind (SecurityManifests, PaperSizes, RevitWarnings, ChangeRequests, OAuthTokens, ProjectFilters ...)
+                foreach ( var p in o.Properties().Where( p => p.Value is JArray && p.Name != "Projects" && p.Name != "Tasks" ) )
+                    List( p.Name ).AddRange( p.Value.OfType<JObject>() );
                 if ( o["Space"] is JObject )
                     foreach ( var p in (JObject)o["Space"] )
                         Space[p.Key] = p.Value.OfType<JObject>().ToList();

@@ -137,7 +137,7 @@ namespace CentralServer
             XElement env;
             try
             {
-                env = XElement.Parse( Encoding.UTF8.GetString( body ) );
+                env = XElement.Load( new System.IO.MemoryStream( body ) );
             }
             catch ( Exception ex )
             {

@@ -95,7 +95,7 @@ namespace CentralServer
                     body = ms.ToArray();
                 }
                 string path = ctx.Request.Url.AbsolutePath;
-                State.Trace( ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery );
+                State.Trace( ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery + ( State.Verbose && body.Length > 0 && body.Length < 400 ? " " + System.Text.Encoding.UTF8.GetString( body ) : "" ) );
                 if ( path.EndsWith( ".asmx", StringComparison.OrdinalIgnoreCase ) && ctx.Request.HttpMethod == "POST" )
                     _soap.Handle( ctx, path, body );
                 else

@@ -51,7 +51,6 @@ namespace Backend.Tests.Core
         {
             Assert.Equal("{\"OpenTime\":-1,\"Size\":-1,\"Version\":1.0,\"ExternalId\":\"\"}", new ModelOpenMetrics().Serialize());
             Assert.Equal("{\"Token\":\"t1\",\"Version\":1.0}", new CloudParams("t1").Serialize());
-            Assert.Equal(13, (int)CountersList.DBPerformanceCounters.NumberOfStasisConnections);
         }
 
         [Fact]

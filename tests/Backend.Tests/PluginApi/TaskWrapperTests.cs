@@ -76,5 +76,15 @@ namespace Backend.Tests.PluginApi
             Assert.Equal(task.GetUniqueTaskHash(), copy.GetUniqueTaskHash());
             Assert.NotEqual(task.GetUniqueTaskHash(), other.GetUniqueTaskHash());
         }
+
+        [Fact]
+        public void ParseServerUrl_FillsTaskAndServerTokens()
+        {
+            var task = TestTasks.Make(25, ("Clarity.ProjectExternalId", "P-7"));
+
+            var url = task.ParseServerUrl("[protocol]://[server]/Clarity/Project/[projectId]/Task/[taskId]");
+
+            Assert.Equal("http://localhost/Clarity/Project/P-7/Task/25", url);
+        }
     }
 }

@@ -9,9 +9,11 @@ namespace CentralServer
     {
         public static void Register( SoapDispatcher soap, RestRouter rest, ServerState state )
         {
-            // ClaritySignIn(userId, password encrypted with the transmit key, machineName): a token, or empty when refused
+            // ClaritySignIn(userId, password encrypted with the transmit key, machineName): a token, or empty when refused.
+            // The FIPS (AES) form is taken too: the cloud task manager signs in with FIPS forced.
             soap.Add( "Security", "ClaritySignIn", c =>
-                CheckPassword( state, c.Arg( "userId" ), c.Arg( "password" ) ) ? state.IssueToken( c.Arg( "userId" ), c.Arg( "machineName" ) ) : "" );
+                CheckPassword( state, c.Arg( "userId" ), c.Arg( "password" ), state.Fips ) || CheckPassword( state, c.Arg( "userId" ), c.Arg( "password" ), true )
+                    ? state.IssueToken( c.Arg( "userId" ), c.Arg( "machineName" ) ) : "" );
 
             // GetRESTToken(userName) under a signed-in header: REST tokens for that user
             soap.Add( "Security", "GetRESTToken", c =>
@@ -31,7 +33,7 @@ namespace CentralServer
                     throw new RestError( 401, "Unknown client id" );
                 if ( user != null )
                 {
-                    if ( !CheckPassword( state, user, Str( o, "PasswordEncrypted" ) ) )
+                    if ( !CheckPassword( state, user, Str( o, "PasswordEncrypted" ), state.Fips ) )
                         throw new RestError( 401, "User name or password not accepted" );
                 }
                 else if ( secret != known )
@@ -54,10 +56,10 @@ namespace CentralServer
         }
 
         /// <summary>True when user is known and the password, decrypted with the transmit key (FIPS rule of the manifest), is his.</summary>
-        public static bool CheckPassword( ServerState state, string user, string encrypted )
+        public static bool CheckPassword( ServerState state, string user, string encrypted, bool fips )
         {
             string pwd;
-            return user != null && encrypted != null && state.Users.TryGetValue( user, out pwd ) && Crypto.Decrypt( encrypted, state.TransmitKey, state.Fips ) == pwd;
+            return user != null && encrypted != null && state.Users.TryGetValue( user, out pwd ) && Crypto.Decrypt( encrypted, state.TransmitKey, fips ) == pwd;
         }
 
         /// <summary>The header's user when its token was issued by sign-in (to that user), else a fault.</summary>
