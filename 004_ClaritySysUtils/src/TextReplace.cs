@@ -30,7 +30,7 @@ namespace Clarity.SysUtils
                 if (log != null)
                     log("Parsing Custom Date Format...");
 
-                Regex rgx = new Regex(@"\[CustomDate\((.+)\)\]", RegexOptions.IgnoreCase);
+                Regex rgx = new Regex(@"\[CustomDate\((.+?)\)\]", RegexOptions.IgnoreCase);
                 Match match = rgx.Match(input);
                 if (match.Success)
                 {
@@ -68,7 +68,7 @@ namespace Clarity.SysUtils
                 if (log != null)
                     log("Parsing Project Substring...");
 
-                Regex rgx = new Regex(@"\[Project:\((.+)\)\]", RegexOptions.IgnoreCase);
+                Regex rgx = new Regex(@"\[Project:\((.+?)\)\]", RegexOptions.IgnoreCase);
                 Match match = rgx.Match(input);
                 if (match.Success)
                 {

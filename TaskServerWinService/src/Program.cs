@@ -13,7 +13,7 @@ namespace Clarity.TaskServerWinService
 
         public static void Main(string[] args)
         {
-            log4net.Config.BasicConfigurator.Configure();
+            log4net.Config.XmlConfigurator.Configure();
 
             var stopped = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stopped.Set(); };

@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using Clarity.DistributedTasks;
 using Clarity.DistributedTasks.Interfaces;
 using Clarity.DistributedTasks.Proxies;
 using Cohort.PluginAPI;
@@ -53,6 +54,9 @@ namespace Clarity.TaskServerWinService
 
         private void send(string message)
         {
+            // a cloud host takes no task logs (CloudTaskManager.SendTaskLog is not implemented)
+            if (_manager.TaskServerLocation != TaskManagerConsts.TaskServerLocation.OnPremise)
+                return;
             try
             {
                 _manager.SendTaskLog(Id, new TaskEventLogEntry { TimeStamp = DateTime.UtcNow, Message = message }, false);

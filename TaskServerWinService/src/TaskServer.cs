@@ -64,7 +64,7 @@ namespace Clarity.TaskServerWinService
         public ITaskManager Connect()
         {
             _manager = DistributedTasksFactory.GetTaskManager(_hostConfig, PROCESSOR);
-            _accessManager = new ProjectFileAccessManager((m, v) => _log.Info(m));
+            _accessManager = new ProjectFileAccessManager((m, important) => { if (important) _log.Warn(m); else _log.Debug(m); });
             return _manager;
         }
 

@@ -23,6 +23,10 @@ namespace CentralServer
         public string TransmitKey = "TRANSMIT_KEY_PLACEHOLDER";
         public string UploadFolder;
         public bool Verbose;
+        /// <summary>Hours the server's clock runs ahead of the callers' (service tokens are checked against it).</summary>
+        public int ClockOffsetHours;
+        /// <summary>"localhost:PORT" once started: the central server named by tasks that name none.</summary>
+        public string Host;
 
         public Dictionary<string, string> Users = new Dictionary<string, string>( StringComparer.OrdinalIgnoreCase );
         public Dictionary<string, string> Clients = new Dictionary<string, string>();

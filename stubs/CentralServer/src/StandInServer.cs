@@ -41,6 +41,7 @@ namespace CentralServer
                 State.Load( File.ReadAllText( tasksFile ) );
 
             Port = port;
+            State.Host = Host;
             _listener = new HttpListener();
             _listener.Prefixes.Add( "http://localhost:" + port + "/" );
             _listener.Start();

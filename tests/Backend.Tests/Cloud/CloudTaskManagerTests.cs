@@ -6,6 +6,7 @@ using CentralServer;
 using Clarity.DistributedTasks;
 using Clarity.DistributedTasks.ClarityCloud;
 using Clarity.DistributedTasks.Interfaces;
+using Clarity.Tasks.Helpers;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -37,6 +38,7 @@ namespace Backend.Tests.Cloud
         {
             _server.Stop();
             Directory.Delete(_folder, true);
+            EncryptionHelper.SetForceFIPS(false);
         }
 
         private static Plugin plugin(string type, string platforms)

@@ -24,6 +24,9 @@ namespace Backend.Tests.OnPrem
             lock (Server.State.Sync)
                 Assert.Equal("admin", Server.State.Tokens[token]);
 
+            // the task manager sets FIPS up the same way before it signs in for the admin calls
+            Assert.Empty(Manager().GetProjects());
+
             var wrong = new HostConfig { HostName = Hc.HostName, UserName = "admin", Password = "nope" };
             Assert.Throws<UnauthorizedAccessException>(() => sm.SignIn(wrong, fips));
         }
@@ -58,15 +61,15 @@ namespace Backend.Tests.OnPrem
         [Fact]
         public void D8_SecurityManifest_ComesWithItsPasswordDecrypted()
         {
-            Server.State.List("SecurityManifests").Add(JObject.Parse("{ 'Id': 3, 'Name': 'ctx', 'Source': 'ZipTask', 'ProjectId': 'P-1', 'RequiresSecurityContext': true, 'Username': 'runner', 'Password': 'pa55', 'TrustedPaths': [ '//srv/share' ] }"));
+            Server.State.List("SecurityManifests").Add(JObject.Parse("{ 'Id': 3, 'Name': 'ctx', 'Source': 'OnPremZip', 'ProjectId': 'P-8', 'RequiresSecurityContext': true, 'Username': 'runner', 'Password': 'pa55', 'TrustedPaths': [ '//srv/share' ] }"));
             var sm = DistributedTasksFactory.GetSecurityManager(Hc.HostName, false, TaskManagerConsts.TaskServerProcessingTypes.ClarityRevitTaskServer);
             sm.SignIn(Hc, sm.SetupFIPSFromServerManifest(Hc.HostName, Hc.Password, false));
 
-            var manifest = sm.GetSecurityManifest("ZipTask", "P-1");
+            var manifest = sm.GetSecurityManifest("OnPremZip", "P-8");
             Assert.Equal("ctx", manifest.Name);
             Assert.Equal("pa55", manifest.Password);
             Assert.Equal("//srv/share", manifest.TrustedPaths.Single());
-            Assert.Throws<ApplicationException>(() => sm.GetSecurityManifest("ZipTask", ""));
+            Assert.Throws<ApplicationException>(() => sm.GetSecurityManifest("OnPremZip", ""));
         }
 
         [Fact]

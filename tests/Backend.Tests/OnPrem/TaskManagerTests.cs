@@ -33,6 +33,8 @@ namespace Backend.Tests.OnPrem
             var tm = Manager();
             tm.UpdateTaskServerStatus("Idle");
             tm.UpdateTaskServerVersion("3.1", "7");
+            var status = Records("ServerStatus").Single();
+            Assert.Equal(new[] { "Idle", "3.1", "7" }, new[] { (string)status["Status"], (string)status["ClarityVersion"], (string)status["UpdateVersion"] });
 
             // the Revit 2019 file task is left out for a 2023 server; the Windows task is not offered to Revit
             var suitable = tm.RetrieveSuitableTasks("2023", false);
@@ -95,51 +97,32 @@ namespace Backend.Tests.OnPrem
         public void P6_UploadForms_StoreTheFilesAtTheServer()
         {
             var tm = Manager();
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " var tm = Manager();\n");
             var up = (IUploadOnPrem)tm;
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " var up = (IUploadOnPrem)tm;\n");
             var small = LocalFile("small.txt", 1000);
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " var small = LocalFile(small.txt, 1000)\n");
             var big = LocalFile("big.bin", 5500 * 1000);
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " var big = LocalFile(big.bin, 5500 * 10\n");
             var stored = Path.Combine(Folder, "server", "Artifacts", "out");
 
             up.UploadFiles(TaskManager.UploadDestinationEnum.Artifacts, new[] { small }, "out/soap");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " up.UploadFiles(TaskManager.UploadDestina\n");
             up.UploadFilesAsync(TaskManager.UploadDestinationEnum.Artifacts, new[] { small }, "out/async");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " up.UploadFilesAsync(TaskManager.UploadDe\n");
             up.UploadFilesInChunks(TaskManager.UploadDestinationEnum.Artifacts, new[] { small, big }, "out/rest");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " up.UploadFilesInChunks(TaskManager.Uploa\n");
             WaitFor(() => tm.ActiveUploads == 0);
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " WaitFor(() => tm.ActiveUploads == 0);\n");
             foreach (var f in new[] { "soap/small.txt", "async/small.txt", "rest/small.txt", "rest/big.bin" })
                 Assert.Equal(File.ReadAllBytes(f.EndsWith("big.bin") ? big : small), File.ReadAllBytes(Path.Combine(stored, f)));
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.Equal(File.ReadAllBytes(f.EndsWit\n");
 
             // two files at once: the uploads count as active until both are stored whole
             up.UploadFilesInChunksAsync(TaskManager.UploadDestinationEnum.Backups, new[] { big, small }, "out/chunks");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " up.UploadFilesInChunksAsync(TaskManager.\n");
             WaitFor(() => tm.ActiveUploads == 0);
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " WaitFor(() => tm.ActiveUploads == 0);\n");
             Assert.Equal(File.ReadAllBytes(big), File.ReadAllBytes(Path.Combine(Folder, "server", "Backups", "out", "chunks", "big.bin")));
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.Equal(File.ReadAllBytes(big), Fil\n");
             Assert.True(File.Exists(Path.Combine(Folder, "server", "Backups", "out", "chunks", "small.txt")));
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.True(File.Exists(Path.Combine(Fol\n");
 
             tm.CleanUploadLocation(TaskManager.UploadDestinationEnum.Artifacts, "out/rest");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " tm.CleanUploadLocation(TaskManager.Uploa\n");
             Assert.False(Directory.Exists(Path.Combine(stored, "rest")));
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.False(Directory.Exists(Path.Combi\n");
             Assert.True(File.Exists(Path.Combine(stored, "soap", "small.txt")));
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.True(File.Exists(Path.Combine(sto\n");
 
             tm.SendOutputFolderRoot(1, "//share/out/1");
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " tm.SendOutputFolderRoot(1, //share/out/\n");
             Assert.Equal("//share/out/1", (string)StoredTask(1)["OutputRootFolder"]);
-            System.IO.File.AppendAllText("/tmp/onprem-timing.txt", DateTime.Now.ToString("HH:mm:ss.fff") + " Assert.Equal(//share/out/1, (string)St\n");
         }
 
-#if CLOCK
         [Fact]
         public void BadServiceToken_IsRetriedWithANewOne_AndARefusedUploadIsNotCountedActive()
         {
@@ -154,7 +137,6 @@ namespace Backend.Tests.OnPrem
             Assert.Equal(0, tm.ActiveUploads);
             Assert.False(Directory.Exists(Path.Combine(Folder, "server", "Artifacts", "refused")));
         }
-#endif
 
         [Fact]
         public void D1_D3_MetricsEmailAndAlert_ReachTheServer()
@@ -205,6 +187,7 @@ namespace Backend.Tests.OnPrem
             Assert.Equal("urn:abc", ((TaskManager)tm).GetModelViewerURN("P-1", "models/a.rvt", null));
             Assert.Equal("2", (string)Records("Models").Single()["Priority"]);
 
+            System.Runtime.Caching.MemoryCache.Default.Remove("ClarityPaperSizes");   // kept process-wide for 30 minutes
             Assert.Null(tm.GetAllPaperSizes());
             Server.State.List("PaperSizes").Add(JObject.Parse("{ 'Name': 'A1', 'Width': 841, 'Height': 594, 'Unit': 'mm' }"));
             var sizes = tm.GetAllPaperSizes();

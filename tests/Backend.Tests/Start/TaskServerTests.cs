@@ -55,7 +55,7 @@ namespace Backend.Tests.Start
             int port = StandInServer.FreePort();
             foreach (var t in tasks)
             {
-                t["Server"] = "localhost:" + port;
+                t["Server"] = Environment.MachineName;
                 t["Processor"] = TaskServer.PROCESSOR;
                 t["Scope"] = "File";
                 t["TargetType"] = "File";
@@ -115,7 +115,8 @@ namespace Backend.Tests.Start
 
             var t = stored(1);
             Assert.Equal("Completed", (string)t["Status"]);
-            Assert.True(File.Exists(Path.Combine(_standIn.State.UploadFolder, "1", "Drawings.zip")));
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(Path.Combine(_standIn.State.UploadFolder, "Artifacts", "1", "Drawings.zip")))
+                Assert.Contains(zip.Entries, e => e.FullName.EndsWith("a.txt"));
             Assert.Contains(_standIn.State.List("Logs"), l => ((string)l.ToString()).Contains("Zipping folder"));
             Assert.True(File.Exists(Path.Combine(target, "a.txt")));
         }

@@ -38,6 +38,7 @@ namespace Backend.Tests.SysUtils
 
             Assert.Equal(@"Out\ACME\x", TextReplace.ReplaceKeyword(@"Out\[project]\x", "[PROJECT]", "ACME"));
             Assert.Equal("R-" + DateTime.Now.ToString("yyyy") + ".zip", TextReplace.ReplaceCustomDate("R-[CustomDate(yyyy)].zip", null));
+            Assert.Equal(DateTime.Now.ToString("yyyy") + "_[x(1)]", TextReplace.ReplaceCustomDate("[CustomDate(yyyy)]_[x(1)]", null));
             Assert.Equal("Job 42", TextReplace.ReplaceClarityProjectSetting("Job [ClarityProject:number]", settings));
             Assert.Equal("Job [ClarityProject:Name]", TextReplace.ReplaceClarityProjectSetting("Job [ClarityProject:Name]", settings));
         }
@@ -47,6 +48,7 @@ namespace Backend.Tests.SysUtils
         [InlineData("[project:(-2)]", "EF")]
         [InlineData("[Project:(x)]", "")]
         [InlineData("[Project:(9)]", "[Project:(9)]")]
+        [InlineData("[Project:(2)]_[x(1)]", "AB_[x(1)]")]
         public void ReplaceProjectSubstring_TakesLeadingOrTrailingCharacters(string input, string expected)
         {
             Assert.Equal(expected, TextReplace.ReplaceProjectSubstring(input, "ABCDEF"));

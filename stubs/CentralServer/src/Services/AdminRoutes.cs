@@ -21,7 +21,7 @@ namespace CentralServer
             {
                 string license;
                 state.Settings.TryGetValue( "LicenseType", out license );
-                return new[] { c.X( "ServerName", Environment.MachineName ), c.X( "LicenseType", ( license ?? "Standard" ) + ( state.Fips ? " FIPS" : "" ) ) };
+                return new[] { c.X( "ServerName", Environment.MachineName ), c.X( "LicenseType", ( license ?? "Enterprise" ) + ( state.Fips && ( license ?? "" ).IndexOf( "FIPS", StringComparison.OrdinalIgnoreCase ) < 0 ? "-FIPS" : "" ) ) };
             } );
             Admin( soap, state, "GetSetting", c => Setting( state, c.Arg( "settingName" ) ) );
             Admin( soap, state, "GetSettings", c => c.ListArg( "settingNames" ).Select( n => c.X( "string", Setting( state, n ) ) ).ToArray() );
@@ -94,7 +94,7 @@ namespace CentralServer
 
             soap.Add( "ProjectServices", "GetAllProjectFileFilters", c =>
             {
-                ServiceToken( c );
+                ServiceToken( state, c );
                 lock ( state.Sync )
                     return state.List( "ProjectFilters" ).Where( f => (string)f["ProjectId"] == c.Arg( "projectId" ) )
                         .Select( f => WebXml.Obj( c.Ns, "ProjectFilter", f, "Include", "FilterType", "Text" ) ).ToArray();
@@ -115,14 +115,14 @@ namespace CentralServer
         {
             soap.Add( "OAuthService", op, c =>
             {
-                ServiceToken( c );
+                ServiceToken( state, c );
                 return handler( c );
             } );
         }
 
-        private static void ServiceToken( SoapCall c )
+        private static void ServiceToken( ServerState state, SoapCall c )
         {
-            if ( !TaskRoutes.IsServiceToken( c.Arg( "serviceToken" ) ) )
+            if ( !TaskRoutes.IsServiceToken( state, c.Arg( "serviceToken" ) ) )
                 throw new SoapFault( "Invalid service token" );
         }
 

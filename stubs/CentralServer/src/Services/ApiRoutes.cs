@@ -12,7 +12,7 @@ namespace CentralServer
         {
             rest.Add( "GET", "/REST/Manifest", r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 lock ( state.Sync )
                     return new JObject( new JProperty( "ServerName", Environment.MachineName ), new JProperty( "Settings", JObject.FromObject( state.Settings ) ) );
             } );
@@ -27,7 +27,7 @@ namespace CentralServer
             // targets of a task: its "Targets" list, or the one target it names
             rest.Add( "GET", "/REST/LaunchableTask/{id}/targets", r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 var task = state.FindTask( r["id"] );
                 if ( task == null )
                     throw new RestError( 404, "No task " + r["id"] );
@@ -37,13 +37,13 @@ namespace CentralServer
 
             rest.Add( "POST", "/REST/Journal", r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 return Journal( state, r.Header( "FileName" ), r.Body );
             } );
 
             rest.Add( "POST", "/REST/Journal/start", r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 string id = Guid.NewGuid().ToString( "N" );
                 lock ( state.Sync )
                     state.UploadSessions[id] = Path.Combine( state.UploadFolder, "sessions", id );
@@ -53,7 +53,7 @@ namespace CentralServer
             // one chunk of a resumable journal ("bytes FIRST-LAST/TOTAL"); the last one stores the joined journal
             rest.Add( "POST", "/REST/Journal/resumable", r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 long total;
                 string part = WriteChunk( state, r.Header( "SessionId" ), r.Header( "ContentRange" ), r.Body, out total );
                 if ( new FileInfo( part ).Length < total )

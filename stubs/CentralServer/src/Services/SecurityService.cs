@@ -83,10 +83,10 @@ namespace CentralServer
         }
 
         /// <summary>The service token header ("Token") that 001 and 006 compute from the hour, else 401.</summary>
-        public static void CheckServiceToken( RestRequest r )
+        public static void CheckServiceToken( ServerState state, RestRequest r )
         {
             string token = r.Header( "Token" );
-            if ( !Crypto.IsServiceToken( token, "r4nd", "TOKEN_SALT_PLACEHOLDER" ) && !Crypto.IsServiceToken( token, "TOKEN_PREFIX_PLACEHOLDER", "TOKEN_SALT_PLACEHOLDER" ) )
+            if ( !Crypto.IsServiceToken( token, "r4nd", "TOKEN_SALT_PLACEHOLDER", state.ClockOffsetHours ) && !TaskRoutes.IsServiceToken( state, token ) )
                 throw new RestError( 401, "Invalid or missing service token" );
         }
 

@@ -18,10 +18,9 @@ namespace CentralServer
 
         public static void Register( SoapDispatcher soap, RestRouter rest, ServerState state )
         {
-            // tasks New, unclaimed, for this server/processor (a task naming none is for any)
-            Soap( soap, state, "RequestTasks", c => Tasks( c, state, t => Offered( t, c.Arg( "server" ), c.Arg( "name" ) ) ) );
-            Soap( soap, state, "RequestTasksWithSecurityContext", c => Tasks( c, state, t => Offered( t, c.Arg( "server" ), c.Arg( "processorName" ) )
-                && (string)t["SecurityContext"] == c.Arg( "securityContextName" ) ) );
+            Soap( soap, state, "RequestTasks", c => Tasks( c, state, t => Offered( t, c.Arg( "name" ) ) ) );
+            Soap( soap, state, "RequestTasksWithSecurityContext", c => Tasks( c, state, t => Offered( t, c.Arg( "processorName" ) )
+                && ( string.IsNullOrEmpty( (string)t["SecurityContext"] ) || Same( (string)t["SecurityContext"], c.Arg( "securityContextName" ) ) ) ) );
             // tasks claimed by this server (and processor, "" = all) and not finished
             Soap( soap, state, "RequestMyTasks", c => Tasks( c, state, t => Same( (string)t["ClaimedBy"], c.Arg( "server" ) )
                 && ( string.IsNullOrEmpty( c.Arg( "name" ) ) || Same( (string)t["Processor"], c.Arg( "name" ) ) ) && !Finished.Contains( (string)t["Status"] ) ) );
@@ -40,7 +39,7 @@ namespace CentralServer
             {
                 var t = state.FindTask( c.Arg( "taskId" ) );
                 lock ( state.Sync )
-                    return t == null ? null : WebXml.Task( c.Ns, t, "GetTaskStatusDetailedResult" ).Elements().ToArray();
+                    return t == null ? null : WebXml.Task( c.Ns, WithServer( state, t ), "GetTaskStatusDetailedResult" ).Elements().ToArray();
             } );
             Soap( soap, state, "LookupPostAction", c =>
             {
@@ -117,7 +116,7 @@ namespace CentralServer
 
         private static void RegisterRest( RestRouter rest, ServerState state )
         {
-            Rest( rest, "GET", "/REST/TaskServer", r =>
+            Rest( rest, state, "GET", "/REST/TaskServer", r =>
             {
                 lock ( state.Sync )
                 {
@@ -128,7 +127,7 @@ namespace CentralServer
                 }
             } );
             // a registration replaces the one of the same server and processor, keeping its id
-            Rest( rest, "POST", "/REST/TaskServer", r =>
+            Rest( rest, state, "POST", "/REST/TaskServer", r =>
             {
                 var reg = r.JsonObject;
                 lock ( state.Sync )
@@ -142,13 +141,13 @@ namespace CentralServer
                 }
                 return reg;
             } );
-            Rest( rest, "GET", "/REST/TaskServer/DisabledPostTaskActions", r =>
+            Rest( rest, state, "GET", "/REST/TaskServer/DisabledPostTaskActions", r =>
             {
                 string v;
                 state.Settings.TryGetValue( "DisabledPostTaskActions", out v );
                 return new JArray( ( v ?? "" ).Split( new[] { ',' }, StringSplitOptions.RemoveEmptyEntries ).Select( s => s.Trim() ) );
             } );
-            Rest( rest, "POST", "/REST/TaskServer/{id}/alert", r =>
+            Rest( rest, state, "POST", "/REST/TaskServer/{id}/alert", r =>
             {
                 lock ( state.Sync )
                     if ( !state.List( "TaskRegistrations" ).Any( x => (string)x["Id"] == r["id"] ) )
@@ -157,7 +156,7 @@ namespace CentralServer
                 alert["TaskServerId"] = int.Parse( r["id"] );
                 return state.Add( "Alerts", alert );
             } );
-            Rest( rest, "POST", "/REST/Task/{id}/outputrootfolder", r =>
+            Rest( rest, state, "POST", "/REST/Task/{id}/outputrootfolder", r =>
             {
                 var t = state.FindTask( r["id"] );
                 if ( t == null )
@@ -167,11 +166,11 @@ namespace CentralServer
                     t["OutputRootFolder"] = body == null ? null : body["OutputRootFolder"];
                 return t["OutputRootFolder"];
             } );
-            Rest( rest, "POST", "/REST/MetricCollection", r => state.Add( "Metrics", (JObject)Unwrap( r.Json ) ) );
-            Rest( rest, "POST", "/REST/ModelTag", r => state.Add( "ModelTags", (JObject)Unwrap( r.Json ) ) );
+            Rest( rest, state, "POST", "/REST/MetricCollection", r => state.Add( "Metrics", (JObject)Unwrap( r.Json ) ) );
+            Rest( rest, state, "POST", "/REST/ModelTag", r => state.Add( "ModelTags", (JObject)Unwrap( r.Json ) ) );
 
-            Rest( rest, "POST", "/REST/Artifact", r => Upload( state, r.Header( "FileUploadDestination" ), r.Header( "Location" ), r.Body, "REST" ) );
-            Rest( rest, "POST", "/REST/Artifact/start", r =>
+            Rest( rest, state, "POST", "/REST/Artifact", r => Upload( state, r.Header( "FileUploadDestination" ), r.Header( "Location" ), r.Body, "REST" ) );
+            Rest( rest, state, "POST", "/REST/Artifact/start", r =>
             {
                 string id = Guid.NewGuid().ToString( "N" );
                 lock ( state.Sync )
@@ -179,7 +178,7 @@ namespace CentralServer
                 return new JObject( new JProperty( "SessionId", id ) );
             } );
             // chunks joined in the session file; the last one moves it to its destination and location
-            Rest( rest, "POST", "/REST/Artifact/resumable", r =>
+            Rest( rest, state, "POST", "/REST/Artifact/resumable", r =>
             {
                 long total;
                 string part = ApiRoutes.WriteChunk( state, r.Header( "SessionId" ), r.Header( "ContentRange" ), r.Body, out total );
@@ -192,8 +191,9 @@ namespace CentralServer
                 return rec;
             } );
 
-            // the manifest for the task's project (and source, when the manifest names one), first by priority
-            Rest( rest, "GET", "/REST/SecurityManifest", r =>
+            // the manifest for the task's project (and source, when the manifest names one), first by priority;
+            // records hold the password in plain text
+            Rest( rest, state, "GET", "/REST/SecurityManifest", r =>
             {
                 lock ( state.Sync )
                 {
@@ -201,11 +201,15 @@ namespace CentralServer
                         .OrderBy( x => (int?)x["Priority"] ?? 0 ).FirstOrDefault();
                     if ( m == null )
                         throw new RestError( 404, "No security manifest for project " + r.Query["projectId"] );
-                    return m;
+                    // the password goes out encrypted with the transmit key, as the server keeps it
+                    var sent = (JObject)m.DeepClone();
+                    if ( !string.IsNullOrEmpty( (string)sent["Password"] ) )
+                        sent["Password"] = Crypto.Encrypt( (string)sent["Password"], state.TransmitKey, state.Fips );
+                    return sent;
                 }
             } );
             // plug-in settings of a project: the project's "PluginSettings" for the project type
-            Rest( rest, "GET", "/REST/ProjectPluginSettings", r =>
+            Rest( rest, state, "GET", "/REST/ProjectPluginSettings", r =>
             {
                 lock ( state.Sync )
                 {
@@ -214,7 +218,7 @@ namespace CentralServer
                     return s == null ? new JObject() : s[r.Query["projectType"] ?? ""] ?? new JObject();
                 }
             } );
-            Rest( rest, "GET", "/REST/KeyValueStore/{key}", r =>
+            Rest( rest, state, "GET", "/REST/KeyValueStore/{key}", r =>
             {
                 lock ( state.Sync )
                 {
@@ -224,14 +228,14 @@ namespace CentralServer
                     return new JObject( new JProperty( "Key", r["key"] ), new JProperty( "Value", v ), new JProperty( "DateLastUpdated", DateTime.UtcNow ) );
                 }
             } );
-            Rest( rest, "POST", "/REST/KeyValueStore/{key}", r =>
+            Rest( rest, state, "POST", "/REST/KeyValueStore/{key}", r =>
             {
                 var body = Unwrap( r.Json ) as JObject;
                 lock ( state.Sync )
                     state.KeyValues[r["key"]] = body == null ? null : (string)body.GetValue( "Value", StringComparison.OrdinalIgnoreCase );
                 return new JObject( new JProperty( "Key", r["key"] ), new JProperty( "Value", state.KeyValues[r["key"]] ) );
             } );
-            Rest( rest, "GET", "/REST/MetadataMapping/{destination}", r =>
+            Rest( rest, state, "GET", "/REST/MetadataMapping/{destination}", r =>
             {
                 lock ( state.Sync )
                 {
@@ -248,38 +252,48 @@ namespace CentralServer
         {
             soap.Add( Service, op, c =>
             {
-                if ( !IsServiceToken( c.Arg( "serviceToken" ) ) )
+                if ( !IsServiceToken( state, c.Arg( "serviceToken" ) ) )
                     throw new SoapFault( "Invalid service token" );
                 return handler( c );
             } );
         }
 
         /// <summary>A task server REST route: checks the service token header.</summary>
-        private static void Rest( RestRouter rest, string method, string pattern, Func<RestRequest, object> handler )
+        private static void Rest( RestRouter rest, ServerState state, string method, string pattern, Func<RestRequest, object> handler )
         {
             rest.Add( method, pattern, r =>
             {
-                SecurityService.CheckServiceToken( r );
+                SecurityService.CheckServiceToken( state, r );
                 return handler( r );
             } );
         }
 
-        public static bool IsServiceToken( string token )
+        public static bool IsServiceToken( ServerState state, string token )
         {
-            return Crypto.IsServiceToken( token, "TOKEN_PREFIX_PLACEHOLDER", "TOKEN_SALT_PLACEHOLDER" );
+            return Crypto.IsServiceToken( token, "TOKEN_PREFIX_PLACEHOLDER", "TOKEN_SALT_PLACEHOLDER", state.ClockOffsetHours );
         }
 
-        private static bool Offered( JObject t, string server, string processor )
+        /// <summary>New, unclaimed and for this processor (a task naming none is for any); "Server" names the central server, not the caller.</summary>
+        private static bool Offered( JObject t, string processor )
         {
             return (string)t["Status"] == "New" && t["ClaimedBy"] == null
-                && ( string.IsNullOrEmpty( (string)t["Server"] ) || Same( (string)t["Server"], server ) )
                 && ( string.IsNullOrEmpty( (string)t["Processor"] ) || Same( (string)t["Processor"], processor ) );
         }
 
         private static object Tasks( SoapCall c, ServerState state, Func<JObject, bool> which )
         {
             lock ( state.Sync )
-                return state.Tasks.Where( which ).Select( t => WebXml.Task( c.Ns, t ) ).ToArray();
+                return state.Tasks.Where( which ).Select( t => WebXml.Task( c.Ns, WithServer( state, t ) ) ).ToArray();
+        }
+
+        /// <summary>The task as sent: one naming no central server names this one.</summary>
+        private static JObject WithServer( ServerState state, JObject t )
+        {
+            if ( !string.IsNullOrEmpty( (string)t["Server"] ) )
+                return t;
+            var copy = (JObject)t.DeepClone();
+            copy["Server"] = state.Host;
+            return copy;
         }
 
         /// <summary>Claims the tasks still offered to this server; answers the ids claimed.</summary>
@@ -290,7 +304,7 @@ namespace CentralServer
                 foreach ( string id in c.ListArg( "taskIds" ) )
                 {
                     var t = state.FindTask( id );
-                    if ( t == null || !Offered( t, c.Arg( "server" ), c.Arg( "name" ) ) )
+                    if ( t == null || !Offered( t, c.Arg( "name" ) ) )
                         continue;
                     t["ClaimedBy"] = c.Arg( "server" );
                     t["Processor"] = c.Arg( "name" );
