@@ -209,7 +209,7 @@ namespace Clarity.TaskServerWinService
                     _manager.SetTaskCompleted(t);
                 else
                     _manager.SetTaskInErrored(t);
-                _log.Info("Finished " + t);
+                _log.Info("Task " + t.Id + " " + t.TypeName + (result ? " completed" : " errored: " + t.ErrorMessage));
             }
             catch (Exception ex)
             {

@@ -66,7 +66,8 @@ namespace Backend.Tests.OnPrem
             var t1 = Claim(tm, 1);
             Assert.True(tm.SetTaskInProgress(t1));
             tm.SendTaskLog(1, new TaskEventLogEntry { TimeStamp = DateTime.Now, Message = "started" }, false);
-            tm.SendTaskLogs(1, new List<TaskEventLogEntry> { new TaskEventLogEntry { TimeStamp = DateTime.Now, Message = "zipped" } }, false);
+            tm.SendTaskLogs(1, new List<TaskEventLogEntry> { new TaskEventLogEntry { TimeStamp = DateTime.Now, Message = "zipped" } }, true);
+            WaitFor(() => Records("Logs").Length == 2);
             Assert.True(tm.SetTaskSkipped(t1));
             Assert.Equal(TaskManagerConsts.TaskStatusEnum.Skipped, tm.GetTaskStatusDetailed(1).Status);
             Assert.True(tm.ResetTaskToNew(t1));

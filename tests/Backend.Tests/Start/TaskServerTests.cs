@@ -48,6 +48,7 @@ namespace Backend.Tests.Start
         private readonly StandInServer _standIn = new StandInServer();
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "start-" + Guid.NewGuid().ToString("N"));
         private readonly TaskServer _server = new TaskServer();
+        private readonly string _previousConfig = TaskConfiguration.ConfigFile;
 
         private void start(params JObject[] tasks)
         {
@@ -55,7 +56,7 @@ namespace Backend.Tests.Start
             int port = StandInServer.FreePort();
             foreach (var t in tasks)
             {
-                t["Server"] = Environment.MachineName;
+                t["Server"] = "localhost:" + port;
                 t["Processor"] = TaskServer.PROCESSOR;
                 t["Scope"] = "File";
                 t["TargetType"] = "File";
@@ -87,7 +88,7 @@ namespace Backend.Tests.Start
         public void Dispose()
         {
             _standIn.Stop();
-            TaskConfiguration.ConfigFile = null;
+            TaskConfiguration.ConfigFile = _previousConfig;
             try { Directory.Delete(_folder, true); } catch { }
         }
 
@@ -109,9 +110,10 @@ namespace Backend.Tests.Start
             string target = Path.Combine(_folder, "Drawings");
             Directory.CreateDirectory(target);
             File.WriteAllText(Path.Combine(target, "a.txt"), "sheet a");
-            start(task(1, "ZipFolder", target, new { }));
+            start(task(1, "ZipFolder", target, new { }), task(3, "NoPlugInForThis", target, new { }));
 
             Assert.Equal(1, _server.Poll());
+            Assert.Equal("New", (string)stored(3)["Status"]);
 
             var t = stored(1);
             Assert.Equal("Completed", (string)t["Status"]);
