@@ -61,6 +61,7 @@ namespace CentralServer
                     {
                         ( (JArray)t["Logs"] ).Add( l );
                         state.List( "Logs" ).Add( new JObject( new JProperty( "TaskId", t["Id"] ), new JProperty( "DateCreated", l["DateCreated"] ), new JProperty( "LogEntry", l["LogEntry"] ) ) );
+                        state.Trace( "task " + t["Id"] + " log: " + l["LogEntry"] );
                     }
                 }
                 return null;
@@ -341,6 +342,7 @@ namespace CentralServer
                     t["ExternalJobData"] = c.Arg( "externalJobData" );
                 }
             }
+            state.Trace( "task " + t["Id"] + " -> " + status + ( t["ErrorMessage"] == null ? "" : " (" + t["ErrorNumber"] + ": " + t["ErrorMessage"] + ")" ) );
             return true;
         }
 
