@@ -374,8 +374,8 @@ namespace Clarity.FileAccessor
                             }
                             else if ( pwData.Attributes[attr.From] != null ) {
                                 XmlElement tempNode = xml.CreateElement( "TempTransaction" );
-                                tempNode.Attributes.Append( xml.CreateAttribute( attr.From ) );
-                                tempNode.Attributes[attr.From].Value = pwData.Attributes[attr.From].Value;
+                                tempNode.Attributes.Append( xml.CreateAttribute( "Value" ) );
+                                tempNode.Attributes["Value"].Value = pwData.Attributes[attr.From].Value;
                                 pwData = tempNode;
                             }
                             else {

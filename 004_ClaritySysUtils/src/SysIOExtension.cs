@@ -39,12 +39,15 @@ namespace Clarity.SysUtils
         public static string LookThroughParentsForFilename(string baseDir, string fileName, int numLevelsUp)
         {
             string dirCheck = baseDir;
-            for (int i = 0; i <= 2; i++)
+            for (int i = 0; i <= numLevelsUp; i++)
             {
                 string check = Path.Combine(dirCheck, fileName);
                 if (File.Exists(check))
                     return check;
-                dirCheck = Directory.GetParent(dirCheck).FullName;
+                DirectoryInfo parent = Directory.GetParent(dirCheck);
+                if (parent == null)
+                    break;
+                dirCheck = parent.FullName;
             }
             return "";
         }

@@ -367,7 +367,7 @@ namespace Clarity.TaskPlugInUtility
 
 
 
-        private static Regex _Tokens = new Regex(@"\[(.+)\]", RegexOptions.Compiled);
+        private static Regex _Tokens = new Regex(@"\[(.+?)\]", RegexOptions.Compiled);
 
         public static bool IsHostNameCurrentMachine(string hostName)
         {

@@ -237,7 +237,7 @@ namespace Clarity.TaskPlugInUtility
                         //this keeps things like a Revit set-up for wire-strip models, where we can't backup wire data to profile folder, but also cant backup top folder
                         if (System.IO.Path.GetDirectoryName(file).ToUpper() == mainFolder.ToUpper())
                         {
-                            zip.AddFile(file);
+                            zip.AddFile(file, "\\");
                         }
                         else
                         {
@@ -328,7 +328,7 @@ namespace Clarity.TaskPlugInUtility
                         continue;
                     }
 
-                    zip.AddDirectory(dir); //add everything else in there (images, etc)
+                    zip.AddDirectory(dir, Path.GetFileName(dir)); //add everything else in there (images, etc)
                 }
                 zip.Comment = t.TypeName + t.Target + " in Clarity at " + DateTime.Now.ToString("G");
 

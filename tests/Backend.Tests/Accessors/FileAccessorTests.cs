@@ -76,6 +76,7 @@ namespace Backend.Tests.Accessors
     <Attribute Source=""View"" From=""Sheet Number"" To=""DOC_NUMBER"" />
     <Attribute Source=""ProjectInfo"" From=""Project Number"" To=""PROJ_NO"" />
     <Attribute Source=""BIM360"" From=""approvalStatusLabel"" To=""APPROVAL"" />
+    <Attribute Source=""ProjectWiseTransaction"" From=""User"" To=""PW_USER"" />
   </ProjectMapping>
   <ProjectMapping Name=""Tower A""><Attribute Source=""ProjectInfo"" From=""Client"" To=""PROJ_NO"" /></ProjectMapping>
 </AttributeMapping>";
@@ -97,6 +98,7 @@ namespace Backend.Tests.Accessors
             Assert.Equal("Plan", data["Sheet Name"]);
             Assert.Equal("P-100", data["PROJ_NO"]);
             Assert.False(data.ContainsKey("Client"));
+            Assert.Equal("jdoe", AttributeXMLMapper.GetEnvironmentDataFromXMLString(@"<Root><Transaction_Info User=""jdoe"" /></Root>", config)["PW_USER"]);
         }
 
         [Fact]

@@ -159,6 +159,22 @@ namespace Backend.Tests.Accessors
             }
             Assert.False(File.Exists(Path.Combine(folder, "a.txt")));
             Assert.True(File.Exists(nested));
+
+            string main = WriteFile(folder, "c.txt", "c"), list = Path.Combine(NewFolder(), "list.zip");
+            new ZipTask((m, ui) => { }).CreateZip(new[] { main, nested }, folder, list);
+            File.Delete(zip);
+            WriteFile(folder, Path.Combine("plans", "b.txt"), "p");
+            WriteFile(folder, Path.Combine("skip", "b.txt"), "s");
+            string kept = new ZipTask((m, ui) => { }).CreateZip(folder, folder, NewTask("FILE", "Tower", "ZIP Filename", "kept.zip"), false, new List<string> { "SKIP" });
+
+            using (var z = Ionic.Zip.ZipFile.Read(list))
+            {
+                Assert.Equal(new[] { "c.txt", "sub/b.txt" }, z.EntryFileNames.Where(e => !e.EndsWith("/")).OrderBy(e => e));
+            }
+            using (var z = Ionic.Zip.ZipFile.Read(kept))
+            {
+                Assert.Equal(new[] { "c.txt", "plans/b.txt", "sub/b.txt" }, z.EntryFileNames.Where(e => !e.EndsWith("/")).OrderBy(e => e));
+            }
         }
 
         [Theory]
@@ -204,6 +220,7 @@ namespace Backend.Tests.Accessors
             Assert.False(File.Exists(Path.Combine(copy, "sub", "c.txt")));
             Assert.Equal(Path.Combine(artifacts, "TemporaryTaskOutput", "7_Zip Models", "a.pdf"), t.OutputFiles.Single());
             Assert.True(File.Exists(t.OutputFiles.Single()));
+            Assert.Equal(new[] { "project", "date", "taskId" }, TaskUtilities.FindTokens("[project]-[date]/[taskId]"));
         }
 
         [Fact]

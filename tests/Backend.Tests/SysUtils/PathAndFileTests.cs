@@ -36,6 +36,10 @@ namespace Backend.Tests.SysUtils
             file.CopyFileWithRetry(Path.Combine(sub, "b.txt"), 1, 10);
 
             Assert.True(SysIOExtension.FileExistsRecursive(tmp, "b.txt"));
+            var deep = sub.CombineAndCreate("x").CombineAndCreate("y").CombineAndCreate("z");
+            Assert.Equal(file, SysIOExtension.LookThroughParentsForFilename(deep, "a.txt", 3));
+            Assert.Equal("", SysIOExtension.LookThroughParentsForFilename(deep, "a.txt", 0));
+            Assert.Equal("", SysIOExtension.LookThroughParentsForFilename(deep, "no-such-file.txt", 100));
             Assert.Equal(Path.Combine(sub, "a.pdf"), SysIOExtension.GetFileWithNewExtension(file, ".pdf"));
             TempLocationUtils.CleanupTemp(tmp);
             Assert.False(Directory.Exists(tmp));
