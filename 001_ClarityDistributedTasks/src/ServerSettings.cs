@@ -98,18 +98,23 @@ namespace Clarity.DistributedTasks
             return retVal;
         }
 
+        public string ParseServerUrl(Task t, string pattern)
+        {
+            return ParseServerUrl(t, pattern, _server, _ssl ? "https" : "http");
+        }
+
         /// <summary>
         /// Fills a server url pattern: [protocol], [server], [taskId], [projectId] (Clarity project),
-        /// [externalProjectId], [project] and [setting:Name] (a server setting), case insensitive.
+        /// [externalProjectId] and [project], case insensitive.
         /// </summary>
-        public string ParseServerUrl(Task t, string pattern)
+        internal static string ParseServerUrl(Task t, string pattern, string server, string protocol)
         {
             if (String.IsNullOrEmpty(pattern))
                 return pattern;
 
             var result = pattern;
-            result = replace(result, "[protocol]", _ssl ? "https" : "http");
-            result = replace(result, "[server]", _server);
+            result = replace(result, "[protocol]", protocol);
+            result = replace(result, "[server]", server);
             if (t != null)
             {
                 result = replace(result, "[taskId]", t.Id.ToString());
@@ -117,8 +122,7 @@ namespace Clarity.DistributedTasks
                 result = replace(result, "[externalProjectId]", t.ExternalProjectId);
                 result = replace(result, "[project]", t.Project);
             }
-
-            return Regex.Replace(result, @"\[setting:([^\]]+)\]", m => LookupServerSetting(m.Groups[1].Value) ?? string.Empty, RegexOptions.IgnoreCase);
+            return result;
         }
 
         private static string replace(string input, string keyword, string value)

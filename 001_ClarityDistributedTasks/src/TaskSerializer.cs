@@ -51,8 +51,6 @@ namespace Clarity.DistributedTasks
         {
             var jo = JObject.Parse(input);
             var inner = jo["Task"] as JObject;
-            if (inner == null)
-                throw new ArgumentException("Not a serialized task: no Task found", "input");
 
             if ((string)jo["Location"] == TaskManagerConsts.TaskServerLocation.ClarityCloud.ToString())
                 return Task.CreateCloudTask(inner.ToObject<CloudTask>());

@@ -35,11 +35,6 @@ namespace Clarity.TaskServerWinService
 
         #endregion
 
-        public ITaskManager Manager
-        {
-            get { return _manager; }
-        }
-
         #region start
 
         /// <summary>

@@ -595,7 +595,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
         /// </summary>
         public IServerSettings GetSettingsMgr()
         {
-            return new CloudSettingsMgr();
+            return new CloudSettingsMgr(CentralServer);
         }
 
         string[] ITaskManager.GetProjectOffices()

@@ -9,7 +9,6 @@ namespace Clarity.DistributedTasks
     {
         public string Id { get; set; }
         public string Status { get; set; }
-        public string ReportUrl { get; set; }
         public DateTime? TimeQueued { get; set; }
         public DateTime? TimeFinished { get; set; }
 

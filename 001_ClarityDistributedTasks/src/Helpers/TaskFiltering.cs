@@ -41,11 +41,6 @@ namespace Clarity.DistributedTasks.Helpers
                 TargetType = targetType;
                 TypeName = typeName;
             }
-
-            public override string ToString()
-            {
-                return Id + ": " + TypeName + " (" + Scope + ", " + TargetType + ", " + ProjectSystem + ")";
-            }
         }
 
         private static readonly Regex _versionRegex = new Regex(@"\d{4}");
@@ -68,10 +63,7 @@ namespace Clarity.DistributedTasks.Helpers
             {
                 var versions = _versionRegex.Matches(projectSystemFilter).Cast<Match>().Select(m => int.Parse(m.Value)).ToList();
                 if (versions.Count == 0)
-                {
-                    _log.Warn("No version found in the project system filter: " + projectSystemFilter);
                     return FilterResult.FilteringError;
-                }
 
                 var kept = new List<ProjectSystemTask>();
                 foreach (var t in tasks)
@@ -86,8 +78,6 @@ namespace Clarity.DistributedTasks.Helpers
                     var taskVersion = int.Parse(m.Value);
                     if (versions.Contains(taskVersion) || (allowUpgrade && versions.Any(v => v > taskVersion)))
                         kept.Add(t);
-                    else
-                        _log.Debug("Filtered out task " + t);
                 }
 
                 tasks = kept;

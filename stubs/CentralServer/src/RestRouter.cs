@@ -103,13 +103,12 @@ namespace CentralServer
         }
     }
 
-    /// <summary>An answer other than a JSON value: status, raw body, headers.</summary>
+    /// <summary>An answer other than a JSON value: status, raw body.</summary>
     public class RestReply
     {
         public int Status = 200;
         public object Json;
         public string Text;
-        public Dictionary<string, string> Headers = new Dictionary<string, string>();
     }
 
     public class RestRouter
@@ -154,8 +153,6 @@ namespace CentralServer
             string text = reply.Text ?? ( reply.Json == null ? "" : JsonConvert.SerializeObject( reply.Json ) );
             byte[] bytes = Encoding.UTF8.GetBytes( text );
             ctx.Response.StatusCode = reply.Status;
-            foreach ( var h in reply.Headers )
-                ctx.Response.Headers[h.Key] = h.Value;
             ctx.Response.ContentType = reply.Text != null ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
             ctx.Response.ContentLength64 = bytes.Length;
             ctx.Response.OutputStream.Write( bytes, 0, bytes.Length );

@@ -45,6 +45,8 @@ namespace CentralServer
         /// <summary>Other records by kind: ErrorReports, Feedback, Diagnostics, Journals, Logs, Alerts, Metrics, Emails, Registrations ...</summary>
         public Dictionary<string, List<JObject>> Records = new Dictionary<string, List<JObject>>( StringComparer.OrdinalIgnoreCase );
         public Dictionary<string, string> KeyValues = new Dictionary<string, string>( StringComparer.OrdinalIgnoreCase );
+        /// <summary>When each key-value pair was last set.</summary>
+        public Dictionary<string, DateTime> KeyValueDates = new Dictionary<string, DateTime>( StringComparer.OrdinalIgnoreCase );
         /// <summary>Open resumable upload sessions: id to the file being joined.</summary>
         public Dictionary<string, string> UploadSessions = new Dictionary<string, string>();
         public List<string> Requests = new List<string>();
@@ -102,20 +104,15 @@ namespace CentralServer
             return t;
         }
 
-        /// <summary>Writes an uploaded file under the upload folder (sub folder kept, no way out of the folder).</summary>
+        /// <summary>Writes an uploaded file under the upload folder (sub folder kept).</summary>
         public string SaveFile( string subFolder, string fileName, byte[] data, bool append = false )
         {
-            string folder = Path.Combine( UploadFolder, Clean( subFolder ?? "" ) );
+            string folder = Path.Combine( UploadFolder, subFolder ?? "" );
             Directory.CreateDirectory( folder );
-            string path = Path.Combine( folder, Path.GetFileName( Clean( fileName ) ) );
+            string path = Path.Combine( folder, Path.GetFileName( fileName ) );
             using ( var fs = new FileStream( path, append ? FileMode.Append : FileMode.Create ) )
                 fs.Write( data, 0, data.Length );
             return path;
-        }
-
-        private static string Clean( string p )
-        {
-            return string.Join( "/", p.Replace( '\\', '/' ).Split( '/' ).Where( s => s != ".." && s != "." && s.Length > 0 && !s.Contains( ":" ) ) );
         }
 
         public void Trace( string line )
@@ -143,7 +140,10 @@ namespace CentralServer
                 foreach ( var p in Pairs( o["Settings"] ) )
                     Settings[p.Key] = p.Value;
                 foreach ( var p in Pairs( o["KeyValues"] ) )
+                {
                     KeyValues[p.Key] = p.Value;
+                    KeyValueDates[p.Key] = DateTime.UtcNow;
+                }
                 if ( o["Projects"] is JArray )
                     Projects.AddRange( o["Projects"].OfType<JObject>() );
                 if ( o["Tasks"] is JArray )

@@ -23,8 +23,6 @@ namespace CentralServer
         public XElement Body;
         public string UserName;
         public string Token;
-        public string MachineName;
-        public bool HasHeader;
 
         public XElement Child( string name )
         {
@@ -42,11 +40,6 @@ namespace CentralServer
             int i;
             int.TryParse( Arg( name ), out i );
             return i;
-        }
-
-        public bool BoolArg( string name )
-        {
-            return string.Equals( Arg( name ), "true", StringComparison.OrdinalIgnoreCase );
         }
 
         public byte[] BytesArg( string name )
@@ -154,10 +147,8 @@ namespace CentralServer
             {
                 var f = SoapCall.Fields( csh );
                 string v;
-                call.HasHeader = true;
                 call.UserName = f.TryGetValue( "UserName", out v ) ? v : null;
                 call.Token = f.TryGetValue( "Token", out v ) ? v : null;
-                call.MachineName = f.TryGetValue( "MachineName", out v ) ? v : null;
             }
             return call;
         }

@@ -63,7 +63,6 @@ namespace Autodesk.Revit.DB
 
     public enum BuiltInCategory
     {
-        INVALID = -1,
         OST_Views = -2000279,
         OST_Sheets = -2003100
     }

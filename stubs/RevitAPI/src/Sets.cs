@@ -91,11 +91,8 @@ namespace Autodesk.Revit.DB
 
     public enum WorksetKind
     {
-        OtherWorkset,
         UserWorkset,
-        FamilyWorkset,
-        StandardWorkset,
-        ViewWorkset
+        FamilyWorkset
     }
 
     public class WorksetId
@@ -159,10 +156,7 @@ namespace Autodesk.Revit.DB
 
     public enum OpenConflictResult
     {
-        KeepLocalChanges,
-        DiscardLocalChangesAndOpenLatestVersion,
-        DetachFromCentral,
-        Cancel
+        DiscardLocalChangesAndOpenLatestVersion
     }
 
     public interface IOpenFromCloudCallback

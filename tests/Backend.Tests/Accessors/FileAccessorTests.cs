@@ -155,18 +155,19 @@ namespace Backend.Tests.Accessors
         [Fact]
         public void AccessorData_Bim360ProjectDataReachesTheTypedAccessor()
         {
+            string root = AccessorFixtures.NewFolder(), target = Path.Combine(AccessorFixtures.NewFolder(), "a.rvt");
+            AccessorFixtures.WriteFile(root, "abc", "model");
             var mgr = new ProjectFileAccessManager(null);
-            IProjectFileAccessor fa = mgr.GetProjectAccessorsAsDictionary()["BIM360DOCS"];
+            mgr.initProjectFileAccessorPlugin("BIM360DOCS", new Dictionary<string, string> { { "Folder", root } });
+            IProjectFileAccessor fa = mgr.GetProjectAccessor("BIM360DOCS");
 
             var data = (BIM360FileAccessorProjectData)BIM360FileAccessorProjectData.getDataForBIM360ConnectionModelId(
                 "Tower", "1234", "EMEA", "Hub", "hub-1", "77", "localhost", "urn:adsk.wipemea:dm.lineage:abc");
-            var download = new DownloadData("urn:adsk.wipemea:dm.lineage:abc", "/out/a.rvt", false, true, null);
+            Assert.True(FileAccessorTypeCast.getFileAccessor<IProjectFileAccessor>(fa).InitializeProjectData(data));
+            var files = fa.Download(new DownloadData(data.ModelId, target, false, true, null));
 
-            Assert.Equal("urn:adsk.wipemea:dm.lineage:abc", data.ModelId);
-            Assert.Equal(new[] { "hub-1", "Hub", "77", "localhost" }, new[] { data.HubId, data.HubName, data.ClarityProjectId, data.Server });
-            Assert.True(download.IncludeLinks);
-            Assert.Equal("", download.ProjectSystem);
-            Assert.Same(fa, FileAccessorTypeCast.getFileAccessor<IProjectFileAccessor>(fa));
+            Assert.True(files.ContainsFullFile(target));
+            Assert.Equal("model", File.ReadAllText(target));
             Assert.Null(FileAccessorTypeCast.getFileAccessor<IBIM360FileAccessor>(fa));
         }
     }

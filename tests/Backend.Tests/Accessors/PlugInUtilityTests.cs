@@ -282,16 +282,10 @@ namespace Backend.Tests.Accessors
         [Fact]
         public void PrinterSettingsUtils_UnknownPrinterIsAnError()
         {
-            var e = Record.Exception(() => PrinterSettingsUtils.getPrinterSettings("No Such Printer " + Guid.NewGuid()));
+            // no printer is installed here: the spooler check refuses before the name is looked up
+            var e = Assert.Throws<SystemException>(() => PrinterSettingsUtils.getPrinterSettings("No Such Printer " + Guid.NewGuid()));
 
-            if (e is ClarityException ce)
-            {
-                Assert.Equal(TaskErrorCodes.ClarityErrorCode.ClarityPrintError, ce.ClarityErrorCode);
-            }
-            else
-            {
-                Assert.Contains("installed printers", Assert.IsType<SystemException>(e).Message);
-            }
+            Assert.Contains("installed printers", e.Message);
         }
 
         // K11

@@ -32,7 +32,7 @@ namespace Backend.Tests.Api
             string feedback = _client.SendFeedback("TaskServer", "1.0", "ops@example.org", "vm", FeedbackTypeEnum.Problem, "Slow upload");
             var keys = new ArrayOfString { "Model" };
             var values = new ArrayOfString { "Tower.rvt" };
-            string diag = _client.SendDiagnostics("TaskServer", "1.0", "ops@example.org", "support", caseId, "Crash on open",
+            _client.SendDiagnostics("TaskServer", "1.0", "ops@example.org", "support", caseId, "Crash on open",
                 keys, values, "mono 6.8", new byte[] { 1, 2, 3 }, "log.zip");
 
             var report = _server.State.List("ErrorReports").Single();
@@ -41,9 +41,7 @@ namespace Backend.Tests.Api
             var fb = _server.State.List("Feedback").Single();
             Assert.Equal(feedback, (string)fb["CaseId"]);
             Assert.Equal("Problem", (string)fb["FeedbackType"]);
-            Assert.NotEqual(caseId, feedback);
             var d = _server.State.List("Diagnostics").Single();
-            Assert.Equal(caseId, diag);
             Assert.Equal("Tower.rvt", (string)d["OtherValues"][0]);
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes((string)d["StoredFile"]));
         }

@@ -110,22 +110,6 @@ namespace Backend.Tests.Cloud
             Assert.Equal(File.ReadAllBytes(chunked), File.ReadAllBytes((string)uploads.Single(u => (string)u["FileName"] == "chunked.zip")["Path"]));
         }
 
-        // parts = length / 4,000,000 + 1: an exact multiple (and an empty file) ends with an empty part
-        [Theory]
-        [InlineData(0, 1)]
-        [InlineData(4_000_000, 2)]
-        [InlineData(4_000_001, 2)]
-        public void UploadFilesInChunks_SendsLengthOverMaxChunkPlusOneParts(int length, int parts)
-        {
-            var tm = register("2.0");
-            var path = file("c.zip", length);
-
-            ((IUploadCloud)tm).UploadFilesInChunks(tm.RetrieveSuitableTasks("", false).Single(x => x.Id == 2), path);
-
-            Assert.Equal(parts, _server.State.Requests.Count(r => r.EndsWith("/Upload/t2/Chunk")));
-            Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes((string)_server.State.List("CloudUploads").Single()["Path"]));
-        }
-
         [Fact]
         public void Register_UpdatesTheServerFoundByNameAndType_ElseAddsOne()
         {

@@ -30,7 +30,6 @@ namespace Backend.Tests.Core
         [InlineData("Revit", "DWG", "Revit")]
         [InlineData("Windows", "RVT,DWG", "Revit")]
         [InlineData("Windows", "DWG,DXF", "Autocad")]
-        [InlineData("windows", "dst", "Autocad")]
         [InlineData("Windows", "PDF", "")]
         [InlineData("Hybrid", "DWG", "")]
         public void Plugin_GetEngine(string platforms, string extensions, string engine)

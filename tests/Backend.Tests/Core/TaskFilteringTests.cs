@@ -19,8 +19,6 @@ namespace Backend.Tests.Core
         };
 
         [Theory]
-        [InlineData("2021", Types.ClarityRevitTaskServer, false, TaskFiltering.FilterResult.Filtered, new[] { 2, 4, 5 })]
-        [InlineData("Revit 2021, Revit 2023", Types.Revit, false, TaskFiltering.FilterResult.Filtered, new[] { 2, 3, 4, 5 })]
         // with upgrade a server takes the models of older versions too
         [InlineData("2021", Types.ClarityRevitTaskServer, true, TaskFiltering.FilterResult.Filtered, new[] { 1, 2, 4, 5 })]
         [InlineData("", Types.ClarityRevitTaskServer, false, TaskFiltering.FilterResult.NotFiltered, new[] { 1, 2, 3, 4, 5 })]

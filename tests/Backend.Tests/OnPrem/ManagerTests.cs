@@ -49,7 +49,6 @@ namespace Backend.Tests.OnPrem
             Assert.Equal("TWR", settings.LookupClarityProjectSettings("P-1")["Code"]);
 
             var task = tm.RetrieveSuitableTasks("", false).Single();
-            Assert.Equal("http://" + Hc.HostName + "/9/Tower//srv/out", settings.ParseServerUrl(task, "[protocol]://[server]/[taskId]/[project][setting:Paths/Output]"));
             ClarityProjectSettings.InjectClarityProjectParameters(task, settings);
             Assert.Equal("TWR", task.GetTaskParam(ClarityProjectSettings.CLARITY_PROJECT_PREFIX + "Code"));
 

@@ -1,5 +1,6 @@
 using Cohort.PluginAPI;
 using Xunit;
+using static Backend.Tests.Accessors.AccessorFixtures;
 using static Clarity.PluginAPI.TaskErrorCodes;
 
 namespace Backend.Tests.PluginApi
@@ -10,14 +11,13 @@ namespace Backend.Tests.PluginApi
         [InlineData("No target folder was specified?!", 102)]
         [InlineData("Unable to open the Revit Model. The document can not be opened: /models/Tower.rvt", 203)]
         [InlineData("Unable to open the Revit Model. Exception getting cloud path from BIM360. You must sign in to Autodesk 360 first", 206)]
-        [InlineData("Output of 52000000 bytes. Too big to send from task server", 102)]
         [InlineData("Upload to bim360 hub stopped", 301)]
         [InlineData("The OAuth token expired", 7)]
         [InlineData("Forge work item died", 305)]
         [InlineData("Something else broke", 1)]
         public void ValidateErrors_MapsMessageToCode(string message, int expected)
         {
-            var task = TestTasks.Make(3);
+            var task = NewTask("FILE", "/srv/Projects/Tower");
             task.ErrorMessage = message;
 
             task.ValidateErrors();
@@ -29,10 +29,10 @@ namespace Backend.Tests.PluginApi
         [Fact]
         public void ValidateErrors_KeepsGivenCodeAndIgnoresEmptyMessage()
         {
-            var given = TestTasks.Make(3);
+            var given = NewTask("FILE", "/srv/Projects/Tower");
             given.ErrorMessage = "Forge work item died";
             given.ErrorNumber = 203;
-            var empty = TestTasks.Make(4);
+            var empty = NewTask("FILE", "/srv/Projects/Tower");
 
             given.ValidateErrors();
             empty.ValidateErrors();

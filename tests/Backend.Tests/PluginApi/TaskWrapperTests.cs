@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Cohort.PluginAPI;
 using Xunit;
+using static Backend.Tests.Accessors.AccessorFixtures;
 using Task = Cohort.PluginAPI.Task;
 
 namespace Backend.Tests.PluginApi
@@ -24,11 +25,11 @@ namespace Backend.Tests.PluginApi
         public void WrappedTask_ReadsParametersLogsAndWritesThrough()
         {
             var logger = new ListLogger();
-            var task = new Task(TestTasks.Make(21, ("Overwrite", "Yes"), ("Status To Use", "In Progress"), ("Scale", "2.5"),
-                ("Sheets", "A101\r\nA102\n"), ("Clarity.HubName", "Hub 1")).GetInternalTask(), logger, Task.EnvironmentType.Windows);
+            var task = new Task(NewTask("FILE", "/srv/Projects/Tower", "Overwrite", "Yes", "Status To Use", "In Progress", "Scale", "2.5",
+                "Sheets", "A101\r\nA102\n", "Clarity.HubName", "Hub 1").GetInternalTask(), logger, Task.EnvironmentType.Windows);
 
-            Assert.Equal(21, logger.Id);
-            Assert.Equal("ZipFolder", logger.Prefix);
+            Assert.Equal(7, logger.Id);
+            Assert.Equal("Zip Models", logger.Prefix);
             Assert.Equal(Task.HostServerType.OnPremise, task.HostServerLocation);
             Assert.True(task.GetParameterBool("OVERWRITE", false));
             Assert.Equal(Task.TaskStatusEnum.InProgress, task.GetParameterEnum("status to use", Task.TaskStatusEnum.New));
@@ -57,7 +58,7 @@ namespace Backend.Tests.PluginApi
         [Fact]
         public void GetParameterDouble_RejectsText()
         {
-            var task = TestTasks.Make(22, ("Scale", "big"));
+            var task = NewTask("FILE", "/srv/Projects/Tower", "Scale", "big");
 
             Assert.Throws<ArgumentException>(() => task.GetParameterDouble("Scale", 1));
         }
@@ -65,13 +66,13 @@ namespace Backend.Tests.PluginApi
         [Fact]
         public void Serialize_RoundTripsAndHashFollowsIdentity()
         {
-            var task = TestTasks.Make(23, ("Zip Name", "out"));
-            var other = TestTasks.Make(24, ("Zip Name", "out"));
+            var task = NewTask("FILE", "/srv/Projects/Tower", "Zip Name", "out");
+            var other = NewTask("FILE", "/srv/Projects/Other", "Zip Name", "out");
 
-            var copy = TestTasks.Make(1);
+            var copy = NewTask("FILE", "/srv/Projects/Copy");
             copy.DeSerialize(task.Serialize());
 
-            Assert.Equal(23, copy.Id);
+            Assert.Equal("/srv/Projects/Tower", copy.Target);
             Assert.Equal("out", copy.GetInternalTask().GetTaskParam("Zip Name"));
             Assert.Equal(task.GetUniqueTaskHash(), copy.GetUniqueTaskHash());
             Assert.NotEqual(task.GetUniqueTaskHash(), other.GetUniqueTaskHash());
@@ -80,11 +81,11 @@ namespace Backend.Tests.PluginApi
         [Fact]
         public void ParseServerUrl_FillsTaskAndServerTokens()
         {
-            var task = TestTasks.Make(25, ("Clarity.ProjectExternalId", "P-7"));
+            var task = NewTask("FILE", "/srv/Projects/Tower", "Clarity.ProjectExternalId", "P-7");
 
             var url = task.ParseServerUrl("[protocol]://[server]/Clarity/Project/[projectId]/Task/[taskId]");
 
-            Assert.Equal("http://localhost/Clarity/Project/P-7/Task/25", url);
+            Assert.Equal("http://localhost/Clarity/Project/P-7/Task/7", url);
         }
     }
 }

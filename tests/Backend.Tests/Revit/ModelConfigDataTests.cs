@@ -7,6 +7,7 @@ using Clarity.RevitTaskUtils;
 using Clarity.RevitTaskUtils.ConfigDataCollection.Models;
 using Newtonsoft.Json;
 using Xunit;
+using static Backend.Tests.Accessors.AccessorFixtures;
 
 namespace Backend.Tests.Revit
 {
@@ -33,7 +34,7 @@ namespace Backend.Tests.Revit
         {
             var dir = Path.Combine(Path.GetTempPath(), "mcd-" + Path.GetRandomFileName());
             var app = new Application();
-            var task = TestTasks.Make(12, ("Clarity.ProjectExternalId", "P-7"));
+            var task = NewTask("FILE", "/srv/Projects/Tower", "Clarity.ProjectExternalId", "P-7");
 
             PopulateModelData.SerializeRevitPopulatedValues(app, MakeDocument(), task, dir);
 
@@ -51,7 +52,7 @@ namespace Backend.Tests.Revit
         public void SerializeRevitPopulatedValues_WithoutProject_WritesNothing()
         {
             var dir = Path.Combine(Path.GetTempPath(), "mcd-" + Path.GetRandomFileName());
-            var task = TestTasks.Make(13);
+            var task = NewTask("FILE", "/srv/Projects/Tower");
 
             PopulateModelData.SerializeRevitPopulatedValues(new Application(), MakeDocument(), task, dir);
 

@@ -3,6 +3,7 @@ using Backend.Tests.PluginApi;
 using Cohort.PluginAPI;
 using Cohort.RevitPluginAPI;
 using Xunit;
+using static Backend.Tests.Accessors.AccessorFixtures;
 using Task = Cohort.PluginAPI.Task;
 
 namespace Backend.Tests.Revit
@@ -32,7 +33,7 @@ namespace Backend.Tests.Revit
             IRevitPlugin plugin = new SheetCountPlugin();
             plugin.Initialize(new Document { Title = "Tower" }, "out", null);
 
-            var options = plugin.GetOpenOptions(TestTasks.Make(5, ("Worksets", "Shared Levels")));
+            var options = plugin.GetOpenOptions(NewTask("FILE", "/srv/Projects/Tower", "Worksets", "Shared Levels"));
 
             Assert.True(options.DetachModel);
             Assert.False(options.DetachDiscardWorksets || options.ChangesTheModel || options.Audit || options.Standalone || options.ActivateView);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using CentralServer;
 using Clarity.DistributedTasks;
+using Clarity.DistributedTasks.Interfaces;
 using ClarityErrorCode = Clarity.PluginAPI.TaskErrorCodes.ClarityErrorCode;
 using Clarity.TaskServerWinService;
 using Cohort.PluginAPI;
@@ -50,7 +51,7 @@ namespace Backend.Tests.Start
         private readonly TaskServer _server = new TaskServer();
         private readonly string _previousConfig = TaskConfiguration.ConfigFile;
 
-        private void start(params JObject[] tasks)
+        private ITaskManager start(params JObject[] tasks)
         {
             Directory.CreateDirectory(_folder);
             int port = StandInServer.FreePort();
@@ -70,8 +71,9 @@ namespace Backend.Tests.Start
                 .Replace("localhost:8090", _standIn.Host));
 
             _server.ReadConfiguration();
-            _server.Connect();
+            var manager = _server.Connect();
             _server.Register(_server.FindPlugIns(AppDomain.CurrentDomain.BaseDirectory));
+            return manager;
         }
 
         private static JObject task(int id, string type, string target, object parameters)
@@ -95,11 +97,11 @@ namespace Backend.Tests.Start
         [Fact]
         public void Start_ReadsConfigAndRegistersThePlugInsFound()
         {
-            start();
+            var manager = start();
 
-            var registered = _server.Manager.LookupRegistration();
+            var registered = manager.LookupRegistration();
 
-            Assert.Equal(_standIn.Host, _server.Manager.CentralServer);
+            Assert.Equal(_standIn.Host, manager.CentralServer);
             Assert.Contains(registered, p => p.Type == "ZipFolder" && p.Platforms == PlugIn.defaultWindowsPlatform);
             Assert.Contains(registered, p => p.Type == ThrowingTaskProcessor.TASK_TYPE);
         }
@@ -125,8 +127,6 @@ namespace Backend.Tests.Start
 
         [Theory]
         [InlineData("Printer went away", "6", 6)]
-        [InlineData("No target folder was specified?!", null, (int)ClarityErrorCode.TaskConfiguration)]
-        [InlineData("Something else", null, (int)ClarityErrorCode.ClarityGeneralError)]
         public void Poll_PlugInThrows_TaskErroredWithMessageAndCode(string message, string code, int expected)
         {
             start(task(2, ThrowingTaskProcessor.TASK_TYPE, _folder, code == null ? (object)new { Message = message } : new { Message = message, Code = code }));

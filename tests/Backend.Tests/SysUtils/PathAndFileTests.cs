@@ -29,7 +29,8 @@ namespace Backend.Tests.SysUtils
         {
             var tmp = TempLocationUtils.CreateTempLocation();
             var sub = tmp.CombineAndCreate("out");
-            sub.IsWriteableTarget();
+            Assert.Null(Record.Exception(() => sub.IsWriteableTarget()));
+            Assert.Throws<System.ApplicationException>(() => "out".IsWriteableTarget());
             var file = Path.Combine(sub, "a.txt");
             File.WriteAllText(file, "alpha");
 

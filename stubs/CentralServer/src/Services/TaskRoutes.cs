@@ -226,14 +226,17 @@ namespace CentralServer
                     string v;
                     if ( !state.KeyValues.TryGetValue( r["key"], out v ) )
                         throw new RestError( 404, "No value for " + r["key"] );
-                    return new JObject( new JProperty( "Key", r["key"] ), new JProperty( "Value", v ), new JProperty( "DateLastUpdated", DateTime.UtcNow ) );
+                    return new JObject( new JProperty( "Key", r["key"] ), new JProperty( "Value", v ), new JProperty( "DateLastUpdated", state.KeyValueDates[r["key"]] ) );
                 }
             } );
             Rest( rest, state, "POST", "/REST/KeyValueStore/{key}", r =>
             {
                 var body = Unwrap( r.Json ) as JObject;
                 lock ( state.Sync )
+                {
                     state.KeyValues[r["key"]] = body == null ? null : (string)body.GetValue( "Value", StringComparison.OrdinalIgnoreCase );
+                    state.KeyValueDates[r["key"]] = DateTime.UtcNow;
+                }
                 return new JObject( new JProperty( "Key", r["key"] ), new JProperty( "Value", state.KeyValues[r["key"]] ) );
             } );
             Rest( rest, state, "GET", "/REST/MetadataMapping/{destination}", r =>
