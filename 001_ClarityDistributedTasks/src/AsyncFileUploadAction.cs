@@ -88,6 +88,9 @@ namespace Clarity.DistributedTasks
                 // we may want to retry this one..
                 string error = "Error Encountered: " + e.Error.GetType().Name + ": " + e.Error.Message + " File: " + _filename;
                 log.Info(error);
+                // execute() takes a retry when it starts again: give it back, so that only a
+                // failure that is no expired token costs one (below)
+                _numRetries++;
                 if (isAnExpiredTokenException(e.Error))
                 {
                     handleExpiredToken();

@@ -38,8 +38,8 @@ namespace Clarity.DistributedTasks
             r.HostName = name;
             try
             {
-                var p = new Ping();
-                r.Reply = p.Send(name);
+                using (var p = new Ping())
+                    r.Reply = p.Send(name);
                 r.ReplyDate = DateTime.Now;
                 r.IsError = false;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Clarity.DistributedTasks.Interfaces;
@@ -7,7 +8,7 @@ namespace Clarity.DistributedTasks
 {
     public class ClarityProjectSettings
     {
-        private static Dictionary<string, ClarityProjectSettings> _CachedProjectSettings = new Dictionary<string, ClarityProjectSettings>();
+        private static ConcurrentDictionary<string, ClarityProjectSettings> _CachedProjectSettings = new ConcurrentDictionary<string, ClarityProjectSettings>();
 
         public const string CLARITY_PROJECT_PREFIX = "CLARITYPROJECT:";
 

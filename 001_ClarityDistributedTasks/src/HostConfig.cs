@@ -1,6 +1,7 @@
 /*
  * Holds the connection settings for one task server and answers whether a given machine name
- * refers to that server. Names are upper-cased and cut at the first dot. They are then matched
+ * refers to that server. Names are upper-cased and cut at the first dot (IsSameMachine keeps an IP
+ * address whole). They are then matched
  * against the alternate-name list, then against the server name reported by the security manager,
  * and, for IsSameMachine, finally against overlapping DNS addresses. GetHostConfig reads the
  * stored configuration and tries three matches in turn: an exact host name, then a machine match,
@@ -160,10 +161,13 @@ namespace Clarity.DistributedTasks
             machineName = machineName.Replace("LOCALHOST", Environment.MachineName.ToUpper());
 
             //clean up to make comparison
-            hostName = hostName.Split('.').First();
+            IPAddress address;
+            if (!IPAddress.TryParse(hostName, out address))
+                hostName = hostName.Split('.').First();
             // Same first-label rule as IsCurrentMachine. Split also handles names without a dot,
-            // returning the whole name.
-            machineName = machineName.Split('.').First();
+            // returning the whole name. An IP address is kept whole.
+            if (!IPAddress.TryParse(machineName, out address))
+                machineName = machineName.Split('.').First();
 
             if (hostName == machineName)
                 return true;
@@ -241,7 +245,7 @@ namespace Clarity.DistributedTasks
 
             // Case-insensitive exact match on HostName. This result is returned without caching,
             // so a repeated call reads the configuration again.
-            var hostConfig = config.HostConfigs.FirstOrDefault(h => h.HostName.ToUpper() == serverName.ToUpper());
+            var hostConfig = config.HostConfigs.FirstOrDefault(h => h.HostName != null && h.HostName.ToUpper() == serverName.ToUpper());
 
             if (hostConfig != null)
                 return hostConfig;

@@ -78,6 +78,9 @@ namespace Clarity.DistributedTasks
         internal string GetEngine()
         {
             //these comparisons are backward compatible w/ plugin configs DBs that existed prior to Platform parameter on plugin
+            if (Platforms == null)
+                return "";
+
             if (Platforms.ToUpper().Contains("REVIT"))  //true for all cloud plug-ins
                 return "Revit";
 

@@ -77,8 +77,9 @@ namespace Clarity.DistributedTasks
                 // however often it is read.
                 var expiration = new CacheItemPolicy() { AbsoluteExpiration = DateTimeOffset.UtcNow.AddMinutes(15) };
                 // Add leaves an existing entry in place if another caller stored the same key
-                // first.
-                cache.Add(new CacheItem(key, result), expiration);
+                // first. No settings are not cached.
+                if (result != null)
+                    cache.Add(new CacheItem(key, result), expiration);
             }
             return result;
         }

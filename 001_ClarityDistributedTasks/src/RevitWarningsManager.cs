@@ -47,6 +47,7 @@ namespace Clarity.DistributedTasks
             var hconfig = HostConfig.GetHostConfig(serverName, m =>
             {
                 _Log.Info(m);
+                log?.Invoke(m);
             });
 
             if (hconfig != null)

@@ -180,7 +180,8 @@ namespace Clarity.DistributedTasks
                 };
 
                 // We add an item for the standard caching:
-                cache.Add(new CacheItem(key, manifest), policy);
+                if (manifest != null)
+                    cache.Add(new CacheItem(key, manifest), policy);
             }
 
             return manifest;

@@ -1066,7 +1066,7 @@ namespace Clarity.DistributedTasks
                 var request = new HttpRequestMessage(HttpMethod.Post, URL);
 
                 string body = ("{ 'Model':" + JsonConvert.ToString(modelId) + ", 'Tags': [" + JsonConvert.ToString(classification) + "]}").Replace('\'', '"');
-                request.Content = new StringContent(body);
+                request.Content = new StringContent(body, Encoding.UTF8, "application/json");
 
                 var task = _HttpClient.SendAsync(request);
                 task.Wait();

@@ -205,7 +205,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
             var cloudTasks = JsonConvert
                 .DeserializeObject<PagedResponse<List<CloudTask>>>(response.Content).Data;
 
-            var psts = cloudTasks.Select(x => new TaskFiltering.ProjectSystemTask(x.Id, x.Scope.ToString(), x.ProjectSystem, x.TargetType, x.TypeName)).ToList();
+            var psts = cloudTasks?.Select(x => new TaskFiltering.ProjectSystemTask(x.Id, x.Scope.ToString(), x.ProjectSystem, x.TargetType, x.TypeName)).ToList();
             if (psts == null || psts.Count == 0)
                 return null; //no tasks were in the available-to-be-taken folder
 
@@ -374,7 +374,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
             var lengthToRead = length;
             var partNumber = 0;
             int byteOffSet = 0;
-            int expectedNumberOfParts = (int)Math.Round((double)(length / MAX_CHUNK)) + 1;
+            int expectedNumberOfParts = (int)Math.Max(1, Math.Ceiling((double)length / MAX_CHUNK));
             // create filestream object from the above file
             using (System.IO.FileStream streamFile = new System.IO.FileStream(fi.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
@@ -391,6 +391,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
 
                         // Build the the REST API call
                         var request = new RestRequest($"/Upload/{t.ExternalId}/Chunk", Method.POST);
+                        request.AddHeader("Authorization", $"Bearer {getCloudAuthenticationToken()}");
                         request.ReadWriteTimeout = RequestTimeout;
                         request.Timeout = RequestTimeout;
                         request.AddHeader("Content-Type", "application/zip");
@@ -429,7 +430,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
             var lengthToRead = length;
             var partNumber = 0;
             int byteOffSet = 0;
-            int expectedNumberOfParts = (int)Math.Round((double)(length / MAX_CHUNK)) + 1;
+            int expectedNumberOfParts = (int)Math.Max(1, Math.Ceiling((double)length / MAX_CHUNK));
             // create filestream object from the above file
             using (System.IO.FileStream streamFile = new System.IO.FileStream(fi.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
@@ -446,6 +447,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
 
                         // Build the the REST API call
                         var request = new RestRequest($"/Upload/{t.ExternalId}/Chunk", Method.POST);
+                        request.AddHeader("Authorization", $"Bearer {getCloudAuthenticationToken()}");
                         request.ReadWriteTimeout = RequestTimeout;
                         request.Timeout = RequestTimeout;
                         request.AddHeader("Content-Type", "application/zip");
@@ -458,7 +460,8 @@ namespace Clarity.DistributedTasks.ClarityCloud
                         request.AddFile("file", fileByteArray, Path.GetFileName(zipFile));
 
                         // now we can execute
-                        var response = getRESTClient().ExecuteAsync(request);
+                        var response = getRESTClient().ExecuteAsync(request).Result;
+                        checkResponse("UploadFileChunk", request, response, HttpStatusCode.OK);
 
                         byteOffSet += fileByteArray.Length;
                         lengthToRead = length - byteOffSet;

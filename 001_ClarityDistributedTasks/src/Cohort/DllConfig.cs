@@ -67,10 +67,7 @@ namespace Cohort
 
         public static void SetUserFile(string strFilename, bool resetUserValues = false)
         {
-            if (File.Exists(strFilename))
-            {
-                userFileExists = true;
-            }
+            userFileExists = File.Exists(strFilename);
             userConfigFile = strFilename;
             if (resetUserValues)
             {
@@ -457,7 +454,7 @@ namespace Cohort
         {
             if (userValues == null)
             {
-                userValues = new Dictionary<string, string>();
+                readUserData();
             }
 
             if (userValues.ContainsKey(key))

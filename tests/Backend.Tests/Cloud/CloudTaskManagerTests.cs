@@ -108,6 +108,22 @@ namespace Backend.Tests.Cloud
             var uploads = _server.State.List("CloudUploads");
             Assert.Equal(File.ReadAllBytes(whole), File.ReadAllBytes((string)uploads.Single(u => (string)u["FileName"] == "whole.zip")["Path"]));
             Assert.Equal(File.ReadAllBytes(chunked), File.ReadAllBytes((string)uploads.Single(u => (string)u["FileName"] == "chunked.zip")["Path"]));
+            // the async form has sent every chunk when it returns
+            var chunkedAsync = file("chunked-async.zip", 2000);
+            upload.UploadFilesInChunksAsync(first, chunkedAsync);
+            Assert.Equal(File.ReadAllBytes(chunkedAsync), File.ReadAllBytes((string)_server.State.List("CloudUploads").Single(u => (string)u["FileName"] == "chunked-async.zip")["Path"]));
+        }
+
+        [Fact]
+        public void NoTaskLeft_NoneAvailable_AndAChunkTheServerRefusesFailsTheUpload()
+        {
+            var tm = register("2.0");
+            var claimed = tm.ClaimTasks2(tm.RetrieveSuitableTasks("2023", false), 1, null).First();
+            lock (_server.State.Sync)
+                _server.State.Tasks.Clear();
+
+            Assert.Null(tm.RetrieveSuitableTasks("2023", false));
+            Assert.Throws<ApplicationException>(() => ((IUploadCloud)tm).UploadFilesInChunksAsync(claimed, file("gone.zip", 10)));
         }
 
         [Fact]

@@ -89,6 +89,14 @@ namespace Backend.Tests.Core
 
             DllConfig.RemoveUserValue("Label");
             Assert.Equal("gone", DllConfig.GetUserValue("Label", "gone"));
+
+            // a value updated before any read keeps the other settings of the file
+            DllConfig.SetUserFile(_userFile, true);
+            DllConfig.UpdateUserValue("Scale", 3.0);
+            DllConfig.SaveUserFile();
+            DllConfig.SetUserFile(_userFile, true);
+            Assert.Equal("abc", DllConfig.GetUserValue("Label", null));
+            Assert.Equal(3.0, DllConfig.GetUserValueDouble("Scale", 0));
         }
     }
 }

@@ -32,6 +32,7 @@ namespace Backend.Tests.Core
         [InlineData("Windows", "DWG,DXF", "Autocad")]
         [InlineData("Windows", "PDF", "")]
         [InlineData("Hybrid", "DWG", "")]
+        [InlineData(null, "RVT", "")]
         public void Plugin_GetEngine(string platforms, string extensions, string engine)
         {
             Assert.Equal(engine, new Plugin { Platforms = platforms, Extensions = extensions }.GetEngine());

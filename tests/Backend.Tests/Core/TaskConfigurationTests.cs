@@ -88,6 +88,9 @@ namespace Backend.Tests.Core
 
             useConfig(host("localhost:1"));
             Assert.Equal("localhost:1", HostConfig.GetHostConfig("elsewhere" + suffix).HostName);
+
+            // two addresses are two machines, though their first parts are alike
+            Assert.False(new HostConfig { HostName = "127.0.0.1" }.IsSameMachine("127.0.0.2", false));
         }
     }
 }

@@ -55,6 +55,12 @@ namespace Backend.Tests.OnPrem
             Server.State.List("MetadataMappings").Add(JObject.Parse("{ 'Destination': 'BIM360DOCS', 'Mapping': '<Mapping/>' }"));
             Assert.Equal("<Mapping/>", tm.GetMetadataMappingMgr().GetMetadataMapping("BIM360DOCS"));
             Assert.Null(tm.GetMetadataMappingMgr().GetMetadataMapping("PROJECTWISE"));
+
+            // plug-in settings of a project type, none for a type the server answers with no settings
+            Server.State.Projects.Add(JObject.Parse("{ 'Id': 2, 'ExternalId': 'P-2', 'PluginSettings': { 'Revit': { 'Folder': '//srv/p2' }, 'AutoCAD': null } }"));
+            var plugins = new ProjectPluginSettingsManager(Hc.HostName);
+            Assert.Equal("//srv/p2", plugins.GetProjectSettings("Revit", "P-2")["Folder"]);
+            Assert.Null(plugins.GetProjectSettings("AutoCAD", "P-2"));
         }
 
         [Fact]

@@ -106,9 +106,12 @@ namespace CentralServer
                 byte[] data = r.FilePart( out fileName );
                 return Uploaded( state, r["externalId"], fileName, state.SaveFile( Path.Combine( "cloud", r["externalId"] ), fileName, data ) );
             } );
-            // one part of a chunked upload (sent without a token); the last one in joins the parts by number
+            // one part of a chunked upload of a task it holds; the last one in joins the parts by number
             rest.Add( "POST", "/Upload/{externalId}/Chunk", r =>
             {
+                Caller( state, r );
+                if ( state.FindTask( r["externalId"] ) == null )
+                    throw new RestError( 404, "No task " + r["externalId"] );
                 string fileName;
                 byte[] data = r.FilePart( out fileName );
                 int part, count;
@@ -138,7 +141,9 @@ namespace CentralServer
 
         private static JObject Paged( System.Collections.Generic.IEnumerable<JObject> tasks )
         {
-            return new JObject( new JProperty( "Data", new JArray( tasks.Select( t => t.DeepClone() ) ) ) );
+            // an empty page has no data
+            var data = new JArray( tasks.Select( t => t.DeepClone() ) );
+            return new JObject( new JProperty( "Data", data.Count == 0 ? null : data ) );
         }
 
         /// <summary>The machine of the caller's bearer token (a token sign-in issued), else 401.</summary>

@@ -168,7 +168,13 @@ namespace CentralServer
                 return t["OutputRootFolder"];
             } );
             Rest( rest, state, "POST", "/REST/MetricCollection", r => state.Add( "Metrics", (JObject)Unwrap( r.Json ) ) );
-            Rest( rest, state, "POST", "/REST/ModelTag", r => state.Add( "ModelTags", (JObject)Unwrap( r.Json ) ) );
+            Rest( rest, state, "POST", "/REST/ModelTag", r =>
+            {
+                // the model and its tags are bound from a JSON body only
+                if ( r.ContentType == null || !r.ContentType.StartsWith( "application/json" ) )
+                    throw new RestError( 415, "Unsupported media type " + r.ContentType );
+                return state.Add( "ModelTags", (JObject)Unwrap( r.Json ) );
+            } );
 
             Rest( rest, state, "POST", "/REST/Artifact", r => Upload( state, r.Header( "FileUploadDestination" ), r.Header( "Location" ), r.Body, "REST" ) );
             Rest( rest, state, "POST", "/REST/Artifact/start", r =>
@@ -216,7 +222,9 @@ namespace CentralServer
                 {
                     var p = state.Projects.FirstOrDefault( x => (string)x["Id"] == r.Query["projectId"] || (string)x["ExternalId"] == r.Query["projectId"] );
                     var s = p == null ? null : p["PluginSettings"] as JObject;
-                    return s == null ? new JObject() : s[r.Query["projectType"] ?? ""] ?? new JObject();
+                    var found = s == null ? new JObject() : s[r.Query["projectType"] ?? ""] ?? new JObject();
+                    // a type whose settings are null gets an empty answer
+                    return found.Type == JTokenType.Null ? null : found;
                 }
             } );
             Rest( rest, state, "GET", "/REST/KeyValueStore/{key}", r =>

@@ -371,6 +371,9 @@ namespace Clarity.Tasks.Helpers
 
         public static bool IsFIPSEnabled()
         {
+            if (!FipsEnabled.HasValue)
+                FipsEnabled = GetFipsEnabled();
+
             if(FipsEnabled.HasValue)
             {
                 if (!FipsEnabled.Value)
