@@ -46,8 +46,6 @@ namespace Clarity.TaskPlugInUtility
                 outputDir.Create();
             }
 
-            targetFile = Path.Combine(outFolder, fileName);
-
             var docs = this.GetProjectAccessor("", file.ExternalId);
 
             FilesDownloaded dwnFiles = docs.Download(CreateDownloadData(!string.IsNullOrEmpty(file.ExternalId) ? file.ExternalId : file.Name, targetFile, false));

@@ -23,7 +23,7 @@ namespace Clarity.TaskPlugInUtility
                 {
                     return propertyDefault;
                 }
-                return Convert.ToInt16(s);
+                return Convert.ToInt32(s);
             }
             finally 
             {

@@ -7,11 +7,14 @@ namespace Clarity.TaskPlugInUtility
     {
         public static void SetErrorMessage(this Task t, string s, bool add=false)
         {
-            if (add && t.ErrorMessage == "")
+            if (add && !string.IsNullOrEmpty(t.ErrorMessage))
             {
                 t.ErrorMessage += s;
             }
-            t.ErrorMessage = s;
+            else
+            {
+                t.ErrorMessage = s;
+            }
         }
         public static void SetErrorMessage(this Task t, string s, Task.TargetErrorType type, bool errorStatus)
         {
@@ -25,11 +28,14 @@ namespace Clarity.TaskPlugInUtility
 
         public static void SetErrorMessage(this Task t, string s, Task.TargetErrorType type, bool errorStatus, bool add = false)
         {                      
-            if (add && t.ErrorMessage == "")
+            if (add && !string.IsNullOrEmpty(t.ErrorMessage))
             {
                 t.ErrorMessage += s;
             }
-            t.ErrorMessage = s;
+            else
+            {
+                t.ErrorMessage = s;
+            }
             t.ErrorType = type;
             if (errorStatus)
             {

@@ -163,8 +163,8 @@ namespace Clarity.TaskPlugInUtility
             }
             foreach (var tp in tps)
             {
-                var val = tp.Value.Trim();
-                if (val.ToUpper() != "ERROR")
+                var val = tp.Value?.Trim();
+                if (val != null && val.ToUpper() != "ERROR")
                 {
                     return val;
                 }

@@ -15,15 +15,16 @@ namespace Clarity.TaskPlugInUtility
         public static string GetLocationFromUninstall(string uninstallKey)
         {
             string location = null;
-            RegistryKey key = null;
             try
             {
-                key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-                key = key.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + uninstallKey);
-                if (key != null)
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                using (RegistryKey key = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + uninstallKey))
                 {
-                    location = key.GetValue("InstallLocation").ToString();
-                    return location;
+                    if (key != null)
+                    {
+                        location = key.GetValue("InstallLocation").ToString();
+                        return location;
+                    }
                 }
             }
             catch { }
@@ -43,8 +44,10 @@ namespace Clarity.TaskPlugInUtility
             RegistryKey uninstall = null;
             try
             {
-                uninstall = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64);
-                uninstall = uninstall.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\");
+                using (RegistryKey baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                {
+                    uninstall = baseKey.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\");
+                }
             }
             catch { }
 
@@ -66,10 +69,12 @@ namespace Clarity.TaskPlugInUtility
                             {
                                 try
                                 {
-                                    RegistryKey subKey = uninstall.OpenSubKey(subKeyName, false);
-                                    object displayName = subKey.GetValue("DisplayName");
-                                    if (displayName != null && ((string)displayName).ToUpper().Contains(findKey.ToUpper()) && !found.Contains(subKeyName))
-                                        found.Add(subKeyName);
+                                    using (RegistryKey subKey = uninstall.OpenSubKey(subKeyName, false))
+                                    {
+                                        object displayName = subKey.GetValue("DisplayName");
+                                        if (displayName != null && ((string)displayName).ToUpper().Contains(findKey.ToUpper()) && !found.Contains(subKeyName))
+                                            found.Add(subKeyName);
+                                    }
                                 }
                                 catch { }
                             }
@@ -79,6 +84,7 @@ namespace Clarity.TaskPlugInUtility
                 }
             }
             catch { }
+            uninstall?.Dispose();
             return found;
         }
 
@@ -96,7 +102,7 @@ namespace Clarity.TaskPlugInUtility
                 RegistryKey cu = Registry.LocalMachine.OpenSubKey(key, false);
                 if (cu != null)
                 {
-                    return (T)cu.GetValue(valueName);
+                    return (T)cu.GetValue(valueName, defaultValue);
                 }
             }
             catch { }

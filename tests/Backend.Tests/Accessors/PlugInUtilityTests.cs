@@ -54,6 +54,9 @@ namespace Backend.Tests.Accessors
             Assert.False(File.Exists(got));
             Assert.True(downloaded.ContainsFullFile(got));
             Assert.True(downloaded.ContainsKey("OTHER.RVT"));
+            string dated = utils.CopyFile(model, ref downloaded, output, false, true);
+            Assert.Equal(Path.Combine(output, "Model" + DateTime.Now.ToString("yyyyMMdd") + ".rvt"), dated);
+            Assert.Equal("model", File.ReadAllText(dated));
         }
 
         [Fact]
@@ -115,7 +118,9 @@ namespace Backend.Tests.Accessors
             Assert.False(t.isErrorStatus(2, 3));
             Assert.Equal("1/3 files failed", t.ErrorMessage);
             Assert.False(t.isErrorStatus(0, 3));
-            Assert.Equal("All files were failed", t.ErrorMessage);
+            Assert.Equal("1/3 files failedAll files were failed", t.ErrorMessage);
+            t.SetErrorMessage(". Printer missing", Task.TargetErrorType.System, true, true);
+            Assert.Equal("1/3 files failedAll files were failed. Printer missing", t.ErrorMessage);
             Assert.True(t.isErrorStatus(3, 3));
         }
 
@@ -247,10 +252,11 @@ namespace Backend.Tests.Accessors
         {
             string name = "acc-" + Guid.NewGuid().ToString("N") + ".config";
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(typeof(ReadTaskConfig).Assembly.Location), name),
-                @"<configuration><appSettings><add key=""Retries"" value=""4"" /><add key=""Verbose"" value=""true"" /><add key=""Mode"" value=""fast"" /></appSettings></configuration>");
+                @"<configuration><appSettings><add key=""Retries"" value=""4"" /><add key=""Verbose"" value=""true"" /><add key=""Mode"" value=""fast"" /><add key=""Timeout"" value=""60000"" /></appSettings></configuration>");
             string missing = null;
 
             Assert.Equal(4, ReadTaskConfig.Read(name, "Retries", 1));
+            Assert.Equal(60000, ReadTaskConfig.Read(name, "Timeout", 1));
             Assert.True(ReadTaskConfig.Read(name, "Verbose", false));
             Assert.Equal("fast", ReadTaskConfig.Read(name, "Mode", "slow"));
             Assert.Equal("slow", ReadTaskConfig.Read(name, "Other", "slow"));
