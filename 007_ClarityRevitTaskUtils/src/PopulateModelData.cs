@@ -43,6 +43,7 @@ namespace Clarity.RevitTaskUtils
                         }
                         catch
                         {
+                            throw;
                         }
                     }
 

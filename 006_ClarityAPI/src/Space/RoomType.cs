@@ -16,7 +16,7 @@ namespace ClarityAPI.Space
 
         public string Name { get; set; }
 
-        public int ProjectId { get; set; }
+        public string ProjectId { get; set; }
 
         public decimal Area { get; set; }
 

@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reflection;
+using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Text;
 using System.Threading.Tasks;
@@ -73,6 +75,18 @@ namespace Backend.Tests.Api
             Assert.Equal("bob", _server.State.RestTokens[await provider.GetToken()].UserName);
         }
 
+        [Theory]
+        [InlineData("Encrypt")]
+        [InlineData("Decrypt")]
+        public void EncryptionHelper_KeyOfInvalidLength_Throws(string method)
+        {
+            var helper = typeof(ServiceFactory).Assembly.GetType("CentralServerWebServices.Helpers.EncryptionHelper");
+            helper.GetMethod("SetForceFIPS").Invoke(null, new object[] { false });
+
+            var ex = Assert.Throws<TargetInvocationException>(() => helper.GetMethod(method).Invoke(null, new object[] { "U2VjcmV0MQ==", "short", false }));
+            Assert.IsAssignableFrom<CryptographicException>(ex.InnerException);
+        }
+
         [Fact]
         public async Task Projects_Manifest_AndTaskTargets()
         {
@@ -127,6 +141,7 @@ namespace Backend.Tests.Api
             _server.State.Space["7/settings"] = new[] { JObject.Parse("{ 'Units': 'Metric', 'FFECatalogId': 'c1' }") }.ToList();
             _server.State.Space["ffecatalogs"] = new[] { JObject.Parse("{ 'ExternalId': 'c1', 'Name': 'Office' }") }.ToList();
             _server.State.Space["ffecatalogs/c1/ffeitems"] = new[] { JObject.Parse("{ 'ExternalId': 'i1', 'FFECode': 'CH-1' }") }.ToList();
+            _server.State.Space["8/roomTypes"] = new[] { JObject.Parse("{ 'RoomTypeId': 'r1', 'ProjectId': 'P-8', 'Code': 'WC' }") }.ToList();
 
             var parent = (await space.AddDepartment("7", new DepartmentRequest { Name = "Care", DepartmentNumber = "1" })).Content;
             await space.AddDepartment("7", new DepartmentRequest { Name = "Ward", DepartmentNumber = "2", ParentExeternalId = parent.ExternalId });
@@ -139,6 +154,7 @@ namespace Backend.Tests.Api
             Assert.Equal(2, (await space.GetRoomRequirements("7")).Content.Count);
             Assert.False(string.IsNullOrEmpty(type.RoomTypeId));
             Assert.Equal("OF", (await space.GetAllRoomTypes("7")).Content.Single().Code);
+            Assert.Equal("P-8", (await space.GetAllRoomTypes("8")).Content.Single().ProjectId);
             Assert.Equal("7", (await space.GetAllFunctionalAreas("7")).Content.Single().ProjectId);
             Assert.Equal("Metric", (await space.GetProjectSettings("7")).Content.Units);
             Assert.Equal("Office", (await space.GetFFECatalog("c1")).Content.Single().Name);

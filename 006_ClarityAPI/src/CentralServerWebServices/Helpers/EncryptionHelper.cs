@@ -153,7 +153,7 @@ namespace CentralServerWebServices.Helpers
             }
             catch (Exception e)
             {
-                return "";
+                throw;
             }
             return result;
         }
@@ -206,7 +206,7 @@ namespace CentralServerWebServices.Helpers
             }
             catch (Exception e)
             {
-                return "";
+                throw;
             }
             return result;
         }

@@ -11,15 +11,20 @@ namespace AdministratorConsole.Core.Helpers
         /// <returns>The value or empty string</returns>
         public static string GetRegistryValue(string subkey, string name)
         {
-            var Key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(subkey);
+            RegistryKey Key;
+            using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                Key = baseKey.OpenSubKey(subkey);
             if (Key == null)  {
-                Key = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(subkey);
+                using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32))
+                    Key = baseKey.OpenSubKey(subkey);
             }
 
             if (Key != null)  {
-                foreach (string s in Key.GetValueNames()) {
-                    if (s.Trim().ToLower() == name.Trim().ToLower())  {
-                        return Key.GetValue(name).ToString();
+                using (Key) {
+                    foreach (string s in Key.GetValueNames()) {
+                        if (s.Trim().ToLower() == name.Trim().ToLower())  {
+                            return Key.GetValue(s).ToString();
+                        }
                     }
                 }
                 return string.Empty;
