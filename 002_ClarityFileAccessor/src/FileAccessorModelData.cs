@@ -141,7 +141,7 @@ namespace Clarity.FileAccessor
         /// <param name="mUrn">Model URN, BIM360 Specific</param>
         /// <param name="n">Model name</param>
         public FileAccessorModelData( string pId, string mId, string mUrn, string n, string folderId, string fullFolderPath, string guid, string pGuid ) : this( n, mId ) { ProjectId = pId; Urn = mUrn; FolderId = folderId; FolderPath = fullFolderPath; Guid = guid; ProjectGuid = pGuid; }
-        public FileAccessorModelData( string pId, string mId, string n, string fullFolderPath, string guid, string pGuid, string fullPath) : this(n, mId) { ProjectId = pId;  FolderPath = fullFolderPath; Guid = guid; ProjectGuid = pGuid; }
+        public FileAccessorModelData( string pId, string mId, string n, string fullFolderPath, string guid, string pGuid, string fullPath) : this(n, mId) { ProjectId = pId;  FolderPath = fullFolderPath; Guid = guid; ProjectGuid = pGuid; _fullPath = fullPath; }
         public long Version { get; set; }
         public DateTime ModificationDate { get; set; }
         public long Size { get; set; }

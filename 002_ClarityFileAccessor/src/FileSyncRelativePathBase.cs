@@ -91,7 +91,7 @@ namespace Clarity.FileAccessor
         /// </returns>
         public override int GetHashCode()
         {
-            return _relativePath.GetHashCode();
+            return _relativePath.ToUpper().GetHashCode();
         }
 
         /// <summary>
@@ -186,7 +186,6 @@ namespace Clarity.FileAccessor
         /// <returns>
         /// true if Obj is equal to , or false otherwise.
         /// </returns>
-        /// <exception cref="System.ArgumentException">Path to compare is not a valid object!</exception>
         public override bool Equals(object pathToCompare)
         {
             if (pathToCompare is FileSyncRelativePathBase)
@@ -209,7 +208,7 @@ namespace Clarity.FileAccessor
             }
             else
             {
-                throw new ArgumentException("Path to compare is not a valid object!");
+                return false;
             }
         }
 
@@ -280,7 +279,7 @@ namespace Clarity.FileAccessor
             }
             foreach (var folderLink in folderMappings.OrderByDescending(x => x.Value.Length))
             {
-                if (this._relativePath.StartsWith(folderLink.Value))
+                if (this._relativePath.StartsWith(folderLink.Value) && (folderLink.Value.Length == 0 || folderLink.Value.EndsWith(@"\") || (this._relativePath + @"\")[folderLink.Value.Length] == '\\'))
                 {
                     string resultRelative = this._relativePath.Substring(folderLink.Value.Length, this._relativePath.Length - folderLink.Value.Length).TrimStart(new char[] { '\\' });
                     return sGetRelativePathKey(System.IO.Path.Combine(folderLink.Key, resultRelative));
@@ -302,7 +301,7 @@ namespace Clarity.FileAccessor
             }
             foreach (var folderLink in folderMappings.OrderByDescending(x => x.Key.Length))
             {
-                if (this._relativePath.StartsWith(folderLink.Key))
+                if (this._relativePath.StartsWith(folderLink.Key) && (folderLink.Key.Length == 0 || folderLink.Key.EndsWith(@"\") || (this._relativePath + @"\")[folderLink.Key.Length] == '\\'))
                 {
                     string resultRelative = this._relativePath.Substring(folderLink.Key.Length, this._relativePath.Length - folderLink.Key.Length).TrimStart(new char[] { '\\' });
                     return System.IO.Path.Combine(folderLink.Value, resultRelative);

@@ -289,13 +289,17 @@ namespace Clarity.FileAccessor
         }
 
         /// <summary>
-        /// Gets the latest token and returns it when it expires later than the prior token.
+        /// Gets the latest token and returns it when it expires later than the prior token (or when there is no prior token).
         /// </summary>
         /// <param name="priorToken">The prior token.</param>
         /// <returns></returns>
         private Token checkLatestAuthToken(Token priorToken)
         {
             Token newToken = (Token)this.getLatestAuthToken();
+            if (newToken == null || priorToken == null)
+            {
+                return newToken;
+            }
             // GetLatest from API... as opposed to inMemory
             if (newToken.AccessToken != priorToken.AccessToken)
             {

@@ -68,6 +68,10 @@ namespace Backend.Tests.Accessors
             Assert.Equal("/Models/Tower A/Level 1.rvt", path.UrnWithStartingBackSlash);
             Assert.True(path.Equals(@"models\tower a\level 1.rvt"));
             Assert.Equal(new[] { "Models", "Tower A", "Level 1.rvt" }, path.Split);
+            Assert.Contains(new FileSyncRelativeFilePath("models/tower a/level 1.rvt"), new HashSet<FileSyncRelativePathBase> { path });
+            Assert.Equal(path.Key, path.GetKey(new Dictionary<string, string> { { "Linked", @"Models\Tower" } }));
+            Assert.Equal(path.Path, path.GetPath(new Dictionary<string, string> { { @"Models\Tower", "/out" } }));
+            Assert.Equal("/out/Level 1.rvt", path.GetPath(new Dictionary<string, string> { { @"Models\Tower A", "/out" } }));
         }
 
         const string MappingXml = @"<AttributeMapping>
@@ -133,6 +137,8 @@ namespace Backend.Tests.Accessors
                 {
                     server.State.List("OAuthTokens").Add(new JObject { { "Type", "BIM360" }, { "ProjectId", "77" }, { "AccessToken", "a1" },
                         { "RefreshToken", "r1" }, { "ExpireDate", DateTime.UtcNow.AddMinutes(2) }, { "AuthenticatedBy", "admin" } });
+                    server.State.List("OAuthTokens").Add(new JObject { { "Type", "BIM360" }, { "ProjectId", "79" }, { "AccessToken", "" },
+                        { "RefreshToken", "r2" }, { "ExpireDate", DateTime.UtcNow.AddMinutes(-2) } });
                 }
 
                 var access = OAuthFATokenAccess.Get(server.Host, (m, ui) => { }, "77", "BIM360");
@@ -144,6 +150,7 @@ namespace Backend.Tests.Accessors
                 Assert.NotEqual("a1", refreshed.Token.AccessToken);
                 Assert.True(refreshed.Token.ExpireDate > token.ExpireDate);
                 Assert.Throws<ApplicationException>(() => OAuthFATokenAccess.Get(server.Host, (m, ui) => { }, "78", "BIM360"));
+                Assert.True(new OAuthFATokenAccess(server.Host, (m, ui) => { }, "79", "BIM360").RefreshAuthToken(null).Success);
             }
             finally
             {
@@ -169,6 +176,14 @@ namespace Backend.Tests.Accessors
             Assert.True(files.ContainsFullFile(target));
             Assert.Equal("model", File.ReadAllText(target));
             Assert.Null(FileAccessorTypeCast.getFileAccessor<IBIM360FileAccessor>(fa));
+        }
+
+        [Fact]
+        public void ModelData_FullPathKeepsTheGivenPath()
+        {
+            var data = new FileAccessorModelData("77", "m1", "a.rvt", "/srv/Tower", "g1", "p1", "/srv/Tower/Linked/a.rvt");
+
+            Assert.Equal("/srv/Tower/Linked/a.rvt", data.FullPath);
         }
     }
 }

@@ -50,6 +50,7 @@ namespace Backend.Tests.PluginApi
             var unknown = new ClarityException("m", null, null, new System.IO.IOException());
             Assert.Equal(ClarityErrorCode.ClarityGeneralError, unknown.ClarityErrorCode);
             Assert.Equal(Task.TargetErrorType.Revit, unknown.ErrorType);
+            Assert.Equal(ClarityErrorCode.ClarityGeneralError, new ClarityException("m").ClarityErrorCode);
         }
     }
 }

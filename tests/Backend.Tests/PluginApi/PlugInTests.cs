@@ -48,6 +48,8 @@ namespace Backend.Tests.PluginApi
 
             Assert.True(manifest.IsPathInTrustedPaths("/SRV/projects/Tower/a.rvt"));
             Assert.False(manifest.IsPathInTrustedPaths("/srv/other/a.rvt"));
+            Assert.False(manifest.IsPathInTrustedPaths("/srv/Projects2/a.rvt"));
+            Assert.True(manifest.IsPathInTrustedPaths("/srv/projects"));
             Assert.Throws<ArgumentException>(() => manifest.IsPathInTrustedPaths(""));
             Assert.Equal("********", manifest.GetManifest().Password);
             Assert.Equal(6, manifest.Password.Length);

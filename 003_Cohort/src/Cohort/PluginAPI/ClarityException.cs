@@ -29,7 +29,7 @@ namespace Cohort.PluginAPI
         }
 
         public ClarityException(string message)
-            : base(message)
+            : this(message, null)
         {
         }
 

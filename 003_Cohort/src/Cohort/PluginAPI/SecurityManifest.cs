@@ -50,7 +50,8 @@ namespace Cohort.PluginAPI
             {
                 foreach( var path in TrustedPaths)
                 {
-                    if (folder.ToUpper().StartsWith(path.ToUpper().TrimEnd(new char[]{'/','\\' })))
+                    string trusted = path.ToUpper().TrimEnd(new char[]{'/','\\' });
+                    if (folder.ToUpper().StartsWith(trusted) && (folder.Length == trusted.Length || folder[trusted.Length] == '/' || folder[trusted.Length] == '\\'))
                         return true;
                 }
                 
