@@ -75,12 +75,17 @@ namespace Clarity.SysUtils
                     // Now the permissions have been updated on the mutex and we'll be able to get the SyncHandle
                     mutex.SetAccessControl(sec);
 
+                    // Open it again with the default rights (synchronize and modify) to wait on and release it
+                    using (Mutex restricted = mutex)
+                        mutex = System.Threading.Mutex.OpenExisting(name);
                     return mutex;
                 }
                 catch (Exception exc)
                 {
                     log($"Unable to update Mutex permissions to include us: {name}  current user: {userGroup} Details: {exc.Message}");
-                    // drop down and exit
+                    // the handle we may hold cannot wait on the mutex: drop down and exit without it
+                    mutex?.Dispose();
+                    mutex = null;
                 }
             }
             return mutex;
@@ -94,6 +99,11 @@ namespace Clarity.SysUtils
                 // Try and open the named lock
                 System.Threading.Mutex.OpenExisting(mutexName);
 
+                return true;
+            }
+            // It exists, but was registered by another user
+            catch (UnauthorizedAccessException)
+            {
                 return true;
             }
             catch

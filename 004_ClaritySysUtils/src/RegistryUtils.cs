@@ -31,14 +31,16 @@ namespace Clarity.SysUtils
 		/// <returns></returns>
 		public static string GetValueFromUninstall(string uninstallKey, string valueName)
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + uninstallKey);
-			if (key == null)
-				return null;
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + uninstallKey))
+			{
+				if (key == null)
+					return null;
 
-			object value = key.GetValue(valueName);
-			if (value == null)
-				return null;
-			return value.ToString();
+				object value = key.GetValue(valueName);
+				if (value == null)
+					return null;
+				return value.ToString();
+			}
 		}
 
 	}

@@ -69,7 +69,7 @@ namespace Clarity.SysUtils
             if (string.IsNullOrEmpty(systemDirectory))
                 return false;
 
-            string pattern = systemDirectory.Replace(Environment.UserName, ".+") + "(.+)";
+            string pattern = systemDirectory.Replace(Environment.UserName, ".+") + "(.*)";
             Regex rgx = new Regex(Regex.Replace(pattern, @"\\", @"\\"), RegexOptions.IgnoreCase);
             if (rgx.IsMatch(dir))
             {

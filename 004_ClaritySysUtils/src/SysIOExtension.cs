@@ -71,7 +71,14 @@ namespace Clarity.SysUtils
                 File.Delete(file);
             }
 
-            Directory.Delete(target_dir, true);
+            try
+            {
+                Directory.Delete(target_dir, true);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // a read-only file in a subfolder: clear the subfolders one by one below
+            }
 
             if (!Directory.Exists(target_dir))
             {
@@ -82,6 +89,7 @@ namespace Clarity.SysUtils
             {
                 DeleteDirectory(dir);
             }
+            Directory.Delete(target_dir, true);
         }
 
         private static readonly object lockObject = new object();

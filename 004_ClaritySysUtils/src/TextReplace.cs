@@ -38,7 +38,6 @@ namespace Clarity.SysUtils
                     try
                     {
                         repl = DateTime.Now.ToString(match.Groups[1].Value);
-                        output = output.Replace(match.Groups[0].Value, repl);
                     }
                     catch (Exception exc)
                     {
@@ -46,6 +45,7 @@ namespace Clarity.SysUtils
                             log("Error parsing custom date: " + exc);
                         repl = "DATE_ERROR";
                     }
+                    output = output.Replace(match.Groups[0].Value, repl);
                 }
             }
             return output;
@@ -114,14 +114,17 @@ namespace Clarity.SysUtils
                 {
                     foreach (Match match in matches)
                     {
+                        bool found = false;
                         foreach (var check in dict)
                         {
                             if (check.Key.ToUpper() == (CLARITY_PROJECT_PREFIX + match.Groups[1].Value).ToUpper())
                             {
-                                return input.Replace(match.Groups[0].Value, check.Value);
+                                input = input.Replace(match.Groups[0].Value, check.Value);
+                                found = true;
+                                break;
                             }
                         }
-                        if (log != null)
+                        if (!found && log != null)
                             log($@"NOTE: Did not find a Clarity Project Setting match for: {input}, looking at {match.Groups[1].Value} / {match.Groups[0].Value}");
                     }
                     return input;

@@ -85,7 +85,7 @@ namespace Clarity.SysUtils
             }
 
             // both local paths must be on the same drive
-            if (!fromUncFlag && !toUncFlag && fromUnc.Substring( 0, 1 ) != toUnc.Substring( 0, 1 ))
+            if (!fromUncFlag && !toUncFlag && fromUnc.Substring( 0, 1 ).ToUpper() != toUnc.Substring( 0, 1 ).ToUpper())
             {
                 return string.Empty;
             }

@@ -51,6 +51,7 @@ namespace Clarity.SysUtils
             if (filesToZip.Count > 0)
             {
                 log?.Invoke( "Making zip file : " + zipFilename + "...", false );
+                SysIOExtension.DeleteIfExists( zipFilename, null );
                 using (var archive = ZipFile.Open( zipFilename, ZipArchiveMode.Create ))
                 {
                     foreach (var file in filesToZip)

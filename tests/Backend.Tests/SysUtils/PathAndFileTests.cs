@@ -75,6 +75,7 @@ namespace Backend.Tests.SysUtils
                 var logs = new List<string>();
 
                 ZipArchiveCreator.ZipFolder(src, Path.Combine(tmp, "folder.zip"), (m, _) => logs.Add(m));
+                ZipArchiveCreator.ZipFiles(new[] { Path.Combine(src, "a.txt") }, Path.Combine(tmp, "list.zip"), null);
                 ZipArchiveCreator.ZipFiles(new[] { b }, Path.Combine(tmp, "list.zip"), null);
                 ZipArchiveCreator.ZipFolder(tmp.CombineAndCreate("none"), Path.Combine(tmp, "empty.zip"), null);
 

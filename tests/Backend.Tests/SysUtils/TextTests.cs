@@ -34,12 +34,13 @@ namespace Backend.Tests.SysUtils
         [Fact]
         public void TextReplace_FillsKeywordDateAndProjectSetting()
         {
-            var settings = new Dictionary<string, string> { { "ClarityProject:Number", "42" } };
+            var settings = new Dictionary<string, string> { { "ClarityProject:Number", "42" }, { "ClarityProject:Code", "T1" } };
 
             Assert.Equal(@"Out\ACME\x", TextReplace.ReplaceKeyword(@"Out\[project]\x", "[PROJECT]", "ACME"));
             Assert.Equal("R-" + DateTime.Now.ToString("yyyy") + ".zip", TextReplace.ReplaceCustomDate("R-[CustomDate(yyyy)].zip", null));
             Assert.Equal(DateTime.Now.ToString("yyyy") + "_[x(1)]", TextReplace.ReplaceCustomDate("[CustomDate(yyyy)]_[x(1)]", null));
             Assert.Equal("Job 42", TextReplace.ReplaceClarityProjectSetting("Job [ClarityProject:number]", settings));
+            Assert.Equal("T1/42", TextReplace.ReplaceClarityProjectSetting("[ClarityProject:Code]/[ClarityProject:Number]", settings));
             Assert.Equal("Job [ClarityProject:Name]", TextReplace.ReplaceClarityProjectSetting("Job [ClarityProject:Name]", settings));
         }
 
