@@ -83,9 +83,7 @@ namespace Clarity.SysUtils
                 catch (Exception exc)
                 {
                     log($"Unable to update Mutex permissions to include us: {name}  current user: {userGroup} Details: {exc.Message}");
-                    // the handle we may hold cannot wait on the mutex: drop down and exit without it
-                    mutex?.Dispose();
-                    mutex = null;
+                    // drop down and exit
                 }
             }
             return mutex;

@@ -47,14 +47,12 @@ namespace ClarityAPI
         /// <seealso cref="Auth2Legged"/>
         public static async Task<ClarityAuthProvider> AuthFromSecurityToken(string host, bool useSSL, string securityToken, string userName)
         {
-            SecurityService.WebRESTToken resttoken;
-            using (var security = CreateSecurity(host,useSSL))
-                resttoken = security.GetRESTToken(new SecurityService.ClarityServiceHeader()
-                {
-                    Token = securityToken,
-                    UserName = userName,
-                    MachineName = Environment.MachineName
-                }, userName);
+            SecurityService.WebRESTToken resttoken = CreateSecurity(host,useSSL).GetRESTToken(new SecurityService.ClarityServiceHeader()
+            {
+                Token = securityToken,
+                UserName = userName,
+                MachineName = Environment.MachineName
+            }, userName);
 
             var svc = Refit.RestService.For<IClarityAuthAPI>("http" + (useSSL ? "s" : "") + "://" + host);
 

@@ -46,6 +46,8 @@ namespace Clarity.TaskPlugInUtility
                 outputDir.Create();
             }
 
+            targetFile = Path.Combine(outFolder, Path.GetFileName(targetFile));
+
             var docs = this.GetProjectAccessor("", file.ExternalId);
 
             FilesDownloaded dwnFiles = docs.Download(CreateDownloadData(!string.IsNullOrEmpty(file.ExternalId) ? file.ExternalId : file.Name, targetFile, false));

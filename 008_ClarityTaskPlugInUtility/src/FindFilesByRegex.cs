@@ -63,7 +63,7 @@ namespace Clarity.TaskPlugInUtility
                 }
                 if (m.Contains("*"))
                 {
-                    Regex rex = new Regex("^" + Regex.Escape(m).Replace(@"\*", ".*") + "$", RegexOptions.IgnoreCase);
+                    Regex rex = new Regex(@"(^|[\\/])" + Regex.Escape(m).Replace(@"\*", ".*") + "$", RegexOptions.IgnoreCase);
                     if (rex.IsMatch(name))
                         return true;
                 }
