@@ -24,18 +24,20 @@ namespace AdministratorConsole.Core.Helpers
 
             #region 64 bit OS
             // check 64 bit
-            rkRegHKLM = RegistryKey.OpenBaseKey(
+            using (var baseKey = RegistryKey.OpenBaseKey(
             RegistryHive.LocalMachine,
-            RegistryView.Registry64).OpenSubKey(subkey);
+            RegistryView.Registry64))
+                rkRegHKLM = baseKey.OpenSubKey(subkey);
             #endregion
 
             #region 32 bit OS
             if (rkRegHKLM == null)
             {
                 // check 32 bit
-                rkRegHKLM = RegistryKey.OpenBaseKey(
+                using (var baseKey = RegistryKey.OpenBaseKey(
                 RegistryHive.LocalMachine,
-                RegistryView.Registry32).OpenSubKey(subkey);
+                RegistryView.Registry32))
+                    rkRegHKLM = baseKey.OpenSubKey(subkey);
             }
 
             #endregion
@@ -43,12 +45,15 @@ namespace AdministratorConsole.Core.Helpers
             #region Processing Subkeys
             if (rkRegHKLM != null)
             {
-                string[] subKeys = rkRegHKLM.GetValueNames();
-                foreach (string key in subKeys)
+                using (rkRegHKLM)
                 {
-                    if (key.Trim().ToLower() == name.Trim().ToLower())
+                    string[] subKeys = rkRegHKLM.GetValueNames();
+                    foreach (string key in subKeys)
                     {
-                        return rkRegHKLM.GetValue(name).ToString();
+                        if (key.Trim().ToLower() == name.Trim().ToLower())
+                        {
+                            return rkRegHKLM.GetValue(key).ToString();
+                        }
                     }
                 }
                 return string.Empty;
