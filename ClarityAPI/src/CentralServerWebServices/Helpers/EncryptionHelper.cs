@@ -41,7 +41,6 @@ namespace CentralServerWebServices.Helpers
 
         private const bool generateRandomIV = true;
 
-        #region kept
         /// <summary>
         /// Hashes the specified <paramref name="password"/>
         /// </summary>
@@ -77,7 +76,6 @@ namespace CentralServerWebServices.Helpers
 
             return result;
         }
-        #endregion kept
         public static string HashToReadable(string password, string salt)  {
             if (!FipsEnabled.HasValue)  {
                 FipsEnabled = GetFipsEnabled();
@@ -103,7 +101,6 @@ namespace CentralServerWebServices.Helpers
             return result;
         }
 
-        #region kept
         /// <summary>
         /// This is an additional way of checking, so long as you don't change either value we can randomly 
         /// switch to either a Triple DES determination or most secure mode (AES)
@@ -157,7 +154,6 @@ namespace CentralServerWebServices.Helpers
             }
             return result;
         }
-        #endregion kept
 
         /// <summary>
         /// This is an additional way of checking, so long as you don't change either value we can randomly 
@@ -377,7 +373,6 @@ namespace CentralServerWebServices.Helpers
             FipsEnabled = force;
         }
 
-        #region kept
         /// <summary>
         /// Helper Method to insure we don't have an empty value
         /// </summary>
@@ -387,6 +382,5 @@ namespace CentralServerWebServices.Helpers
         {
             return string.IsNullOrEmpty(inputValue);
         }
-        #endregion kept
     }
 }
