@@ -70,16 +70,16 @@ namespace ClarityAPI
         /// <returns>The Bearer token, refresh token, and expiration date/time</returns>
         public static async Task<ClarityAuthProvider> AuthFromUserPass(string host, bool useSSL, string clientId, string user, string password)
         {
-            var res = await CreateBasicClarity(host,useSSL).GetManifest();
+            var manifest = await CreateBasicClarity(host,useSSL).GetManifest();
 
             var svcAuth = Refit.RestService.For<IClarityAuthAPI>("http" + (useSSL ? "s" : "") + "://" + host + "/CentralServerWebservices");
 
-            var encSetting = false;
-            if (res.Settings.ContainsKey("FIPS") && res.Settings["FIPS"] == "1")
+            var forceFips = false;
+            if (manifest.Settings.ContainsKey("FIPS") && manifest.Settings["FIPS"] == "1")
             {
-                encSetting = true;
+                forceFips = true;
             }
-            EncryptionHelper.SetForceFIPS(encSetting);
+            EncryptionHelper.SetForceFIPS(forceFips);
 
             var encPassword = EncryptionHelper.Encrypt(password, Encoding.UTF8.GetString(TRANSMIT), true);
 

@@ -292,8 +292,8 @@ namespace CentralServerWebServices.Helpers
                 aesAlg.Mode = CipherMode.CBC;
                 aesAlg.Padding = PaddingMode.PKCS7;
                 // The cipher text starts with the 16 byte IV, strip it off before decrypting
-                byte[] IVEncrypt = new byte[cipherText.Length - 16];
-                Buffer.BlockCopy(cipherText, 16, IVEncrypt, 0, IVEncrypt.Length);
+                byte[] encryptedBytes = new byte[cipherText.Length - 16];
+                Buffer.BlockCopy(cipherText, 16, encryptedBytes, 0, encryptedBytes.Length);
                 // Read the prepended IV
                 using (MemoryStream stream = new MemoryStream(cipherText))
                 {
@@ -303,7 +303,7 @@ namespace CentralServerWebServices.Helpers
                 }
 
                 // Create the streams used for decryption.
-                using (MemoryStream msDecrypt = new MemoryStream(IVEncrypt))
+                using (MemoryStream msDecrypt = new MemoryStream(encryptedBytes))
                 {
                     using (ICryptoTransform decryptor = aesAlg.CreateDecryptor(aesAlg.Key, aesAlg.IV))
                     {
@@ -351,19 +351,19 @@ namespace CentralServerWebServices.Helpers
         public static bool GetFipsEnabled()
         {
             string fips = AdministratorConsole.Core.Helpers.RegistryHelper.GetRegistryValue(FIPSRegSubKey, FIPSValue); // HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Lsa\FIPSAlgorithmPolicy
-            bool iFips;
+            bool fipsEnabled;
             if (!string.IsNullOrEmpty(fips))    {
                 try {
-                    iFips = int.Parse(fips) != 0;
+                    fipsEnabled = int.Parse(fips) != 0;
                 }
                 catch (Exception e) {
-                    iFips = false;
+                    fipsEnabled = false;
                 }
             }  else {
                 return false;
             }
 
-            return iFips;
+            return fipsEnabled;
         }
 
         /// <summary>Internal use only, can set the value once and it will be ignored when "GetFipsEnabled" is called</summary>
