@@ -172,8 +172,8 @@ namespace Clarity.SysUtils
         {
             var root = pathWithDrive.Substring( 0, 2 );
             var dir = pathWithDrive.Substring( 2 );
-            var drine = new DriveInfo( root );
-            if (drine.DriveType != DriveType.Network)
+            var drive = new DriveInfo( root );
+            if (drive.DriveType != DriveType.Network)
             {
                 return pathWithDrive;
             }
