@@ -7,8 +7,7 @@ namespace Clarity.SysUtils
     {
         public static IntPtr GetMainWindowHandle()
         {
-            var handle = Process.GetCurrentProcess().MainWindowHandle;
-            return handle;
+            return Process.GetCurrentProcess().MainWindowHandle;
         }
     }
 }
