@@ -18,8 +18,8 @@ namespace Clarity.SysUtils
 
             var bytes = Math.Abs( byteCount );
             var place = Convert.ToInt32( Math.Floor( Math.Log( bytes, 1024 ) ) );
-            var num = Math.Round( bytes / Math.Pow( 1024, place ), 1 );
-            return ( Math.Sign( byteCount ) * num ) + " " + sizeSuffixes[place];
+            var amount = Math.Round( bytes / Math.Pow( 1024, place ), 1 );
+            return ( Math.Sign( byteCount ) * amount ) + " " + sizeSuffixes[place];
         }
     }
 }
