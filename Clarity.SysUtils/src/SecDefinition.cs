@@ -51,25 +51,25 @@ namespace Clarity.SysUtils
             return false;
         }
 
-        internal static bool startsWithBlocked(string dir, string systemDirectory, Action<string> log)
+        internal static bool startsWithBlocked(string dir, string blockedDirectory, Action<string> log)
         {
-            if (string.IsNullOrEmpty(systemDirectory))
+            if (string.IsNullOrEmpty(blockedDirectory))
                 return false;
 
-            if (dir.ToLower().StartsWith(systemDirectory.ToLower()))
+            if (dir.ToLower().StartsWith(blockedDirectory.ToLower()))
             {
-                log($"Directory {dir} is in blocked area: {systemDirectory}");
+                log($"Directory {dir} is in blocked area: {blockedDirectory}");
                 return true;
             }
             return false;
         }
 
-        internal static bool regexBlocked(string dir, string systemDirectory, Action<string> log)
+        internal static bool regexBlocked(string dir, string blockedDirectory, Action<string> log)
         {
-            if (string.IsNullOrEmpty(systemDirectory))
+            if (string.IsNullOrEmpty(blockedDirectory))
                 return false;
 
-            string pattern = systemDirectory.Replace(Environment.UserName, ".+") + "(.*)";
+            string pattern = blockedDirectory.Replace(Environment.UserName, ".+") + "(.*)";
             Regex rgx = new Regex(Regex.Replace(pattern, @"\\", @"\\"), RegexOptions.IgnoreCase);
             if (rgx.IsMatch(dir))
             {
