@@ -67,11 +67,11 @@ namespace Clarity.DistributedTasks.ClarityCloud
 
         private const int MAX_CHUNK = 4_000_000; // Cloudflare limits to 4,000,000 (4MB) POST size
 
-        public CloudTaskManager(HostConfig hc, string pROCESSORNAME) : base(hc)
+        public CloudTaskManager(HostConfig hc, string processorName) : base(hc)
         {
             _hostConfig = hc;
             _taskConfig = null;
-            _taskServerType = DistributedTasksFactory.ConvertProcessorName(pROCESSORNAME);
+            _taskServerType = DistributedTasksFactory.ConvertProcessorName(processorName);
         }
 
         public static CloudTaskServerRegistration.TaskServerType GetCloudServerType(TaskManagerConsts.TaskServerProcessingTypes serverType) =>
@@ -616,9 +616,9 @@ namespace Clarity.DistributedTasks.ClarityCloud
             throw new NotSupportedException("No diagnostics supported in Cloud Task Servers!");
         }
 
-        public static ITaskManager GetTaskManager(HostConfig hc, string pROCESSORNAME)
+        public static ITaskManager GetTaskManager(HostConfig hc, string processorName)
         {
-            return new CloudTaskManager(hc, pROCESSORNAME);
+            return new CloudTaskManager(hc, processorName);
         }
 
         public int ActiveUploads => 0;
