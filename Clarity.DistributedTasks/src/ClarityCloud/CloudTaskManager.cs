@@ -502,7 +502,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
         }
         #endregion IUploadCloud implementation
 
-        void ITaskManager.SendModelPerformance(string modelId, string v1, string v2, string v3, string currentRevitServerAccelerator, TimeSpan span, DateTime start, long length, string clarityProjectId)
+        void ITaskManager.SendModelPerformance(string modelId, string user, string revitVersion, string operation, string accelerator, TimeSpan span, DateTime start, long fileSize, string clarityProjectId)
         {
         }
 
@@ -510,17 +510,17 @@ namespace Clarity.DistributedTasks.ClarityCloud
         {
         }
 
-        void ITaskManager.SendOutputFolderRoot(int id, string v)
+        void ITaskManager.SendOutputFolderRoot(int taskId, string folder)
         {
             throw new NotImplementedException();
         }
 
-        void ITaskManager.SendTaskLog(int id, Proxies.TaskEventLogEntry taskEventLogEntry, bool v)
+        void ITaskManager.SendTaskLog(int taskId, Proxies.TaskEventLogEntry entry, bool asynch)
         {
             throw new NotImplementedException();
         }
 
-        void ITaskManager.SendTaskLogs(int id, List<Proxies.TaskEventLogEntry> logs, bool v)
+        void ITaskManager.SendTaskLogs(int taskId, List<Proxies.TaskEventLogEntry> logEntries, bool asynch)
         {
             throw new NotImplementedException();
         }
@@ -534,12 +534,12 @@ namespace Clarity.DistributedTasks.ClarityCloud
             throw new NotImplementedException();
         }
 
-        bool ITaskManager.SendAutoCADMetrics(string v1, string v2, string version, Dictionary<string, float> metrics, DateTime utcNow, long fileSize, string clarityProjectId)
+        bool ITaskManager.SendAutoCADMetrics(string modelId, string user, string revitVersion, Dictionary<string, float> metrics, DateTime start, long fileSize, string clarityProjectId)
         {
             throw new NotImplementedException();
         }
 
-        bool ITaskManager.SendModelMetrics(string modelId, string v, string version, Dictionary<string, float> metrics, DateTime now, long fileSize, string clarityProjectId)
+        bool ITaskManager.SendModelMetrics(string modelId, string user, string revitVersion, Dictionary<string, float> metrics, DateTime start, long fileSize, string clarityProjectId)
         {
             throw new NotImplementedException();
         }
@@ -549,12 +549,12 @@ namespace Clarity.DistributedTasks.ClarityCloud
             throw new NotImplementedException();
         }
 
-        void ITaskManager.UpdateModelViewerURN(string projectId, string v, string objectId)
+        void ITaskManager.UpdateModelViewerURN(string projectId, string path, string urn)
         {
             throw new NotImplementedException();
         }
 
-        bool ITaskManager.SendEmail(string v1, string emailRecipients, string v2, string content, bool v3)
+        bool ITaskManager.SendEmail(string projectId, string recipients, string subject, string content, bool important)
         {
             throw new NotImplementedException();
         }
@@ -569,7 +569,7 @@ namespace Clarity.DistributedTasks.ClarityCloud
             throw new NotImplementedException();
         }
 
-        bool ITaskManager.SendModelMetric(string modelid, string v1, string v2, string metricName, float failCount, DateTime utcNow, long filesize, string clarityProjectId)
+        bool ITaskManager.SendModelMetric(string modelId, string user, string revitVersion, string metric, float value, DateTime start, long fileSize, string clarityProjectId)
         {
             throw new NotImplementedException();
         }

@@ -82,22 +82,22 @@ namespace Clarity.DistributedTasks.Interfaces
         /// Sends one entry. SendTaskLogs sends a list for the same task id and takes the same
         /// trailing bool.
         /// </summary>
-        void SendTaskLog(int id, TaskEventLogEntry taskEventLogEntry, bool v);
+        void SendTaskLog(int taskId, TaskEventLogEntry entry, bool asynch);
 
-        void SendTaskLogs(int id, System.Collections.Generic.List<TaskEventLogEntry> logs, bool v);
+        void SendTaskLogs(int taskId, System.Collections.Generic.List<TaskEventLogEntry> logEntries, bool asynch);
 
         /// <summary>
         /// Each status setter takes one task and returns a bool result.
         /// </summary>
         bool SetTaskCompleted(Task currentTask);
 
-        bool SetTaskInErrored(Task key);
+        bool SetTaskInErrored(Task t);
 
-        bool SetTaskKilled(Task key);
+        bool SetTaskKilled(Task t);
 
         bool SetTaskInProgress(Task currentTask);
 
-        bool SetTaskSkipped(Task key);
+        bool SetTaskSkipped(Task t);
 
         bool ResetTaskToNew(Task t);
 
@@ -107,25 +107,21 @@ namespace Clarity.DistributedTasks.Interfaces
 
         IList<string> GetDisabledPostTaskActions();
 
-        /// <summary>
-        /// The parameter named artifacts accepts any UploadDestinationEnum value, not just a single
-        /// destination.
-        /// </summary>
-        void CleanUploadLocation(TaskManager.UploadDestinationEnum artifacts, string key);
+        void CleanUploadLocation(TaskManager.UploadDestinationEnum destination, string folderRelativePath);
 
-        void SendOutputFolderRoot(int id, string v);
+        void SendOutputFolderRoot(int taskId, string folder);
 
         /// <summary>
         /// The metric dictionaries pair string keys with float values. SendModelMetric sends a
         /// single named metric instead.
         /// </summary>
-        bool SendAutoCADMetrics(string v1, string v2, string version, Dictionary<string, float> metrics, DateTime utcNow, long fileSize, string clarityProjectId);
+        bool SendAutoCADMetrics(string modelId, string user, string revitVersion, Dictionary<string, float> metrics, DateTime start, long fileSize, string clarityProjectId);
 
         bool SendModelMetrics(string modelId,
-                              string v,
-                              string version,
+                              string user,
+                              string revitVersion,
                               Dictionary<string, float> metrics,
-                              DateTime now,
+                              DateTime start,
                               long fileSize, string clarityProjectId);
 
         bool SendModelClassification(string modelId, string classification);
@@ -134,10 +130,10 @@ namespace Clarity.DistributedTasks.Interfaces
 
         IList<Plugin> LookupRegistration();
 
-        void UpdateModelViewerURN(string projectId, string v, string objectId);
+        void UpdateModelViewerURN(string projectId, string path, string urn);
 
-        bool SendEmail(string v1, string emailRecipients, string v2, string content, bool v3);
-        bool SendModelMetric(string modelid, string v1, string v2, string metricName, float failCount, DateTime utcNow, long filesize, string clarityProjectId);
+        bool SendEmail(string projectId, string recipients, string subject, string content, bool important);
+        bool SendModelMetric(string modelId, string user, string revitVersion, string metric, float value, DateTime start, long fileSize, string clarityProjectId);
         IList<PaperSize> GetAllPaperSizes();
         void UpdateModelPriority(string projectId, string path, int priority);
         void SendTaskServerAlert(TaskServerAlert alert);
