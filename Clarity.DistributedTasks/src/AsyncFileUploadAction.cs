@@ -48,8 +48,7 @@ namespace Clarity.DistributedTasks
 
         internal void Start()
         {
-            string start = "Starting async upload for: " + _filename + " bytes: " + _contents.Length.ToString() + " uid: " + _uid;
-            log.Info(start);
+            log.Info("Starting async upload for: " + _filename + " bytes: " + _contents.Length.ToString() + " uid: " + _uid);
             execute();
         }
 
@@ -113,7 +112,7 @@ namespace Clarity.DistributedTasks
                 return;
             }
 
-            log.Info(("Result: Completed: File: " + _filename));
+            log.Info("Result: Completed: File: " + _filename);
             Status = StatusEnum.Completed;
             cleanup();
         }
@@ -169,7 +168,7 @@ namespace Clarity.DistributedTasks
             }
 
 
-            log.Error(("Unable to upload file: " + _filename + " after " + _maxRetries.ToString() + " retries. Giving up."));
+            log.Error("Unable to upload file: " + _filename + " after " + _maxRetries.ToString() + " retries. Giving up.");
             Status = StatusEnum.Error;
             cleanup();
             cancelDownload();

@@ -109,7 +109,7 @@ namespace Clarity.DistributedTasks
             };
 
             var meth = new UpdateChangesDelegate(_client.UpdateChangeRequest);
-            return (bool)attemptCallWithRetry(3, 100, meth, header, System.Linq.Enumerable.ToArray(requestIds), status, comment);
+            return (bool)attemptCallWithRetry(3, 100, meth, header, requestIds.ToArray(), status, comment);
         }
 
         #endregion

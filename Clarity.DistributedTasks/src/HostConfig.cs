@@ -81,7 +81,7 @@ namespace Clarity.DistributedTasks
         {
             HostConfig other = obj as HostConfig;
             if (other != null)
-                return ((HostConfig)other).HostName == HostName && other.UserName == UserName && other.Password == Password;
+                return other.HostName == HostName && other.UserName == UserName && other.Password == Password;
 
             return false;
         }

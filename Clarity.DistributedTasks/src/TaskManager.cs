@@ -512,7 +512,7 @@ namespace Clarity.DistributedTasks
             var ids = tasksToClaim.Select(t => t.Id).ToArray();
 
             var wrapper = new TaskManagerConsts.OddballSignature2<int[]>(_soapService.ClaimTasks2);
-            var claimedIds = attemptCallWithRetry(2, 100, wrapper, _token, _myServerName, _processorName, processId == 0 ? 0 : processId, journalFile, ids) as int[];
+            var claimedIds = attemptCallWithRetry(2, 100, wrapper, _token, _myServerName, _processorName, processId, journalFile, ids) as int[];
 
             if ((claimedIds == null) || (claimedIds.Length == 0)) return null;
 
