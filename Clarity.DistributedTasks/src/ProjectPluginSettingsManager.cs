@@ -62,13 +62,13 @@ namespace Clarity.DistributedTasks
                 return null;
         }
 
-        private Dictionary<string, string> getFromCache(string projecType, string projectId, Func<Dictionary<string, string>> func)
+        private Dictionary<string, string> getFromCache(string projectType, string projectId, Func<Dictionary<string, string>> func)
         {
             var cache = MemoryCache.Default;
             // The key holds the project type and id but not the host, and MemoryCache.Default is
             // process-wide. Managers for different hosts therefore share entries for the same
             // project.
-            string key = "ProjecPluginSettings-" + projecType + "-" + projectId;
+            string key = "ProjecPluginSettings-" + projectType + "-" + projectId;
             var result = cache.Get(key) as Dictionary<string, string>;
             if (result == null)
             {

@@ -39,9 +39,9 @@ namespace Clarity.DistributedTasks
             try
             {
                 //Setup the admin service
-                var _adminClient = ClientFactory.CreateAdmin(server,secure);
+                var adminClient = ClientFactory.CreateAdmin(server,secure);
                 var serviceHeader = new AdminService.ClarityServiceHeader { UserName = userName, MachineName = Environment.MachineName, Token = string.Empty };
-                var manifest = _adminClient.GetCentralServerManifest(serviceHeader);
+                var manifest = adminClient.GetCentralServerManifest(serviceHeader);
 
                 if (manifest == null)
                 {
@@ -98,9 +98,9 @@ namespace Clarity.DistributedTasks
             try
             {
                 //Setup the admin service
-                var _adminClient = ClientFactory.CreateAdmin(_server, secure);
+                var adminClient = ClientFactory.CreateAdmin(_server, secure);
                 var serviceHeader = new AdminService.ClarityServiceHeader { UserName = userName, MachineName = Environment.MachineName, Token = string.Empty };
-                var manifest = _adminClient.GetCentralServerManifest(serviceHeader);
+                var manifest = adminClient.GetCentralServerManifest(serviceHeader);
 
                 if (manifest == null)
                 {

@@ -149,7 +149,7 @@ namespace Clarity.DistributedTasks.Proxies
             return (TaskManagerConsts.TaskScopeEnum)inScope;
         }
 
-        private WebTaskScope convertToStatus(TaskManagerConsts.TaskScopeEnum ourScope)
+        private WebTaskScope convertToScope(TaskManagerConsts.TaskScopeEnum ourScope)
         {
             return (WebTaskScope)ourScope;
         }
