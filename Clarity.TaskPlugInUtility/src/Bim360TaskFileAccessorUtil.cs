@@ -72,23 +72,23 @@ namespace Clarity.TaskPlugInUtility
 
         public IProjectFileAccessor GetProjectAccessor(string linkPath = "", string mId = "")
         {
-            string api = "";
-            string hub = "";
+            string externalProjectId = "";
+            string projName = "";
             string hubType = "projects:autodesk.core:Project";
-            string docId = "";
-            string proj = "";
-            string relativeID = "";
+            string hubId = "";
+            string hubName = "";
+            string region = "";
             string bim360ContainerDataVersionFileId = "";
 
             var t = _t;
-            TaskParameterUtilities.GetC4RParameters(_t, ref api, ref hub, ref hubType, ref proj, ref docId, ref relativeID, ref bim360ContainerDataVersionFileId);
+            TaskParameterUtilities.GetC4RParameters(_t, ref externalProjectId, ref projName, ref hubType, ref hubName, ref hubId, ref region, ref bim360ContainerDataVersionFileId);
 
             if(!string.IsNullOrEmpty(mId))
             {
                 bim360ContainerDataVersionFileId = mId;
             }
 
-            if (!FileAccessorTaskUtils.IsBIM360DOCS(api, hubType))
+            if (!FileAccessorTaskUtils.IsBIM360DOCS(externalProjectId, hubType))
             {
                 throw new ClarityException("Document does not seem to be BIM360 but is being used in a BIM360 file accessor.", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
@@ -101,13 +101,13 @@ namespace Clarity.TaskPlugInUtility
 
             FileAccessorProjectData fileAccessorProjectData = null;
 
-            if(FileAccessorTaskUtils.IsBIM360DOCS(api, hubType) && !string.IsNullOrEmpty(bim360ContainerDataVersionFileId))
+            if(FileAccessorTaskUtils.IsBIM360DOCS(externalProjectId, hubType) && !string.IsNullOrEmpty(bim360ContainerDataVersionFileId))
             {
-                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionModelId(hub, api, relativeID, proj, docId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, bim360ContainerDataVersionFileId);
+                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionModelId(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, bim360ContainerDataVersionFileId);
             }
             else
             {
-                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(hub, api, relativeID, proj, docId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, t.Target);
+                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, t.Target);
             }
 
             if (fileAccessorProjectData == null)

@@ -26,11 +26,11 @@ namespace Clarity.TaskPlugInUtility
             {
                 return "";
             }
-            string parsedModelGuidTwo = t.GetParameterValue("CLARITY.BIM360MODELGUID", "");
+            string parsedBim360ModelGuid = t.GetParameterValue("CLARITY.BIM360MODELGUID", "");
             string parsedModelGuid = t.GetParameterValue("MODELGUID", "");
-            if (!String.IsNullOrEmpty(parsedModelGuidTwo))
+            if (!String.IsNullOrEmpty(parsedBim360ModelGuid))
             {
-                return parsedModelGuidTwo;
+                return parsedBim360ModelGuid;
             }
             return parsedModelGuid;
         }
@@ -44,11 +44,11 @@ namespace Clarity.TaskPlugInUtility
             {
                 return "";
             }
-            string parsedProjectGuidTwo = t.GetParameterValue("CLARITY.BIM360PROJECTGUID", "");
+            string parsedBim360ProjectGuid = t.GetParameterValue("CLARITY.BIM360PROJECTGUID", "");
             string parsedProjectGuid = t.GetParameterValue("PROJECTGUID", "");
-            if (!String.IsNullOrEmpty(parsedProjectGuidTwo))
+            if (!String.IsNullOrEmpty(parsedBim360ProjectGuid))
             {
-                return parsedProjectGuidTwo;
+                return parsedBim360ProjectGuid;
             }
             return parsedProjectGuid;
         }

@@ -99,10 +99,10 @@ namespace Clarity.TaskPlugInUtility
         {
             try
             {
-                RegistryKey cu = Registry.LocalMachine.OpenSubKey(key, false);
-                if (cu != null)
+                RegistryKey regKey = Registry.LocalMachine.OpenSubKey(key, false);
+                if (regKey != null)
                 {
-                    return (T)cu.GetValue(valueName, defaultValue);
+                    return (T)regKey.GetValue(valueName, defaultValue);
                 }
             }
             catch { }

@@ -321,8 +321,8 @@ namespace Clarity.TaskPlugInUtility
                 }
                 foreach (string dir in Directory.GetDirectories(folderOfFiles))
                 {
-                    string dU = dir.ToUpper();
-                    if (excludeFolders.Any(s => dU.Contains(s)))
+                    string dirUpper = dir.ToUpper();
+                    if (excludeFolders.Any(s => dirUpper.Contains(s)))
                     {
                         //skip this directory
                         continue;
