@@ -38,15 +38,14 @@ namespace Clarity.TaskPlugInUtility
             }
 
             string fileName = Path.GetFileName(Path.GetFileName(file.Name));// they changed it so that it just returns the name in the version field now...                
-            string outFolder = outputFolder;
-            var outputDir = new DirectoryInfo(outFolder);
+            var outputDir = new DirectoryInfo(outputFolder);
             if (!outputDir.Exists)
             {
-                _t.AddToLog("Creating target folder: " + outFolder);
+                _t.AddToLog("Creating target folder: " + outputFolder);
                 outputDir.Create();
             }
 
-            targetFile = Path.Combine(outFolder, Path.GetFileName(targetFile));
+            targetFile = Path.Combine(outputFolder, Path.GetFileName(targetFile));
 
             var docs = this.GetProjectAccessor("", file.ExternalId);
 
@@ -66,8 +65,7 @@ namespace Clarity.TaskPlugInUtility
 
         public DownloadData CreateDownloadData(string fileFrom, string fileTo, bool includeLinks)
         {
-            var downloadData = new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, null, _t.AddToLog);
-            return (downloadData);
+            return new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, null, _t.AddToLog);
         }
 
         public IProjectFileAccessor GetProjectAccessor(string linkPath = "", string mId = "")
@@ -80,7 +78,6 @@ namespace Clarity.TaskPlugInUtility
             string region = "";
             string bim360ContainerDataVersionFileId = "";
 
-            var t = _t;
             TaskParameterUtilities.GetC4RParameters(_t, ref externalProjectId, ref projName, ref hubType, ref hubName, ref hubId, ref region, ref bim360ContainerDataVersionFileId);
 
             if(!string.IsNullOrEmpty(mId))
@@ -107,7 +104,7 @@ namespace Clarity.TaskPlugInUtility
             }
             else
             {
-                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, t.Target);
+                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, _t.Target);
             }
 
             if (fileAccessorProjectData == null)
@@ -115,7 +112,7 @@ namespace Clarity.TaskPlugInUtility
                 throw new Cohort.PluginAPI.ClarityException("Invalid BIM360FileAccessorProjectData object!", TaskErrorCodes.ClarityErrorCode.BIM360GeneralError, Task.TargetErrorType.Revit);
             }
 
-            _myFA.DefaultLogFunction = t.AddToLog;
+            _myFA.DefaultLogFunction = _t.AddToLog;
 
             _myFA.InitializeProjectData(fileAccessorProjectData);
 

@@ -44,8 +44,7 @@ namespace Clarity.TaskPlugInUtility
 
         public DownloadData CreateDownloadData(string fileFrom, string fileTo, bool includeLinks)
         {
-            var downloadData = new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), includeLinks, false, null, _t.AddToLog);
-            return (downloadData);
+            return new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), includeLinks, false, null, _t.AddToLog);
         }
 
         public IProjectFileAccessor GetProjectAccessor(string linkPath = "", string mId = "")

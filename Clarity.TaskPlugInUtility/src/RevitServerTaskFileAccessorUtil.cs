@@ -53,8 +53,7 @@ namespace Clarity.TaskPlugInUtility
             {
                 throw new ApplicationException("Revit version is needed to create download data in file accessor!");
             }
-            var downloadData = new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, _appVersion, null, _t.AddToLog);
-            return (downloadData);
+            return new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, _appVersion, null, _t.AddToLog);
         }
 
         public IProjectFileAccessor GetProjectAccessor(string linkPath = "", string mId = "")

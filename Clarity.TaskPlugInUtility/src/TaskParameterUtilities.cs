@@ -120,8 +120,6 @@ namespace Clarity.TaskPlugInUtility
 
         public static string GetModelIdentFromTask(Task t, string existingIdent)
         {
-            string ident;
-
             if (t == null) { return existingIdent; }//keep using working dir
             if (!t.TargetType.StartsWith("BIM360")) { return existingIdent; }//keep using working dir
 
@@ -138,13 +136,9 @@ namespace Clarity.TaskPlugInUtility
                 projCloudGuid = Guid.Empty.ToString();
             }                 
 
-            ident = @"CLD:\\{" + projCloudGuid + @"}" + t.GetParameterValue("Clarity.SkyscraperProjectName", @"(name)") +
+            return @"CLD:\\{" + projCloudGuid + @"}" + t.GetParameterValue("Clarity.SkyscraperProjectName", @"(name)") +
                          @"\{" + existingCloudGuid + @"}" +
                          Path.GetFileName(t.Target);
-
-            return ident;
-
-
         }
 
         /// <summary>

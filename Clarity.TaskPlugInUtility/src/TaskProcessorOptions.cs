@@ -46,8 +46,7 @@ namespace Clarity.TaskPlugInUtility
                 {
                     return null;
                 }
-                Stream stream;
-                stream = appAssembly.GetManifestResourceStream(resource);
+                Stream stream = appAssembly.GetManifestResourceStream(resource);
                 String result = null;
                 using (StreamReader reader = new StreamReader(stream))
                 {

@@ -31,7 +31,6 @@ namespace Clarity.TaskPlugInUtility
             string artifactTempFolder = System.IO.Path.Combine(artifactFolder, "TemporaryTaskOutput", t.Id + "_" + t.TypeName);
             foreach (string file in contents)
             {
-                string outFile = file;
                 if (!file.IsUnc())
                 {
                     //if not a unc path, lets coopy to a temp directory
@@ -46,7 +45,7 @@ namespace Clarity.TaskPlugInUtility
                 }
                 else
                 {
-                    t.OutputFiles.Add(outFile); //copy the new output files
+                    t.OutputFiles.Add(file); //copy the new output files
                 }
             }
         }

@@ -294,7 +294,7 @@ namespace Clarity.TaskPlugInUtility
             
             if(DeleteBeforeZip)
             {
-                Clarity.SysUtils.SysIOExtension.DeleteFileImpersonating(zipName, "pre-existing zip file", new Action<string,bool>(t.AddToLog), t.IsImpersonating());
+                Clarity.SysUtils.SysIOExtension.DeleteFileImpersonating(zipName, "pre-existing zip file", t.AddToLog, t.IsImpersonating());
             }
 
             long originalSize = getFolderSize(folderOfFiles);
