@@ -64,7 +64,7 @@ namespace Clarity.TaskPlugInUtility
 
         public static string GetExternalProjectId(Task t)
         {
-            var externalId = GetTaskParameterValue(t, "CLARITY.EXTERNALPROJECTID", "");
+            var externalId = GetTaskParameterValue(t, ParameterConsts.EXTERNAL_DS_PROJECT, "");
             if (String.IsNullOrEmpty(externalId) || externalId.ToUpper() == "ERROR")
             {
                 externalId = t.ExternalProjectId;
@@ -79,14 +79,14 @@ namespace Clarity.TaskPlugInUtility
         public static bool IsLiveModelEnabled(Task t)
         {
 
-            var useWorkingCopy = TaskParameterUtilities.GetTaskParameterBool(t, "USE WORKING COPY IN BIM360", false);
-            var useLiveModel = TaskParameterUtilities.GetTaskParameterBool(t, "OPEN LIVE MODEL", false);
+            var useWorkingCopy = TaskParameterUtilities.GetTaskParameterBool(t, Clarity.DistributedTasks.ParameterConsts.USE_WORKING_COPY_OBSOLETE, false);
+            var useLiveModel = TaskParameterUtilities.GetTaskParameterBool(t, Clarity.DistributedTasks.ParameterConsts.OPEN_LIVE_MODEL, false);
             return useWorkingCopy || useLiveModel;
         }
 
         public static string GetClarityProjectId(Task t)
         {
-            var externalId = GetTaskParameterValue(t, "CLARITY.PROJECTEXTERNALID", "");
+            var externalId = GetTaskParameterValue(t, ParameterConsts.CLARITY_PROJECT, "");
             if (String.IsNullOrEmpty(externalId))
             {
                 throw new ApplicationException("The clarity project id for task was not set??");
