@@ -38,15 +38,14 @@ namespace Clarity.TaskPlugInUtility
             }
 
             string fileName = Path.GetFileName(Path.GetFileName(file.Name));// they changed it so that it just returns the name in the version field now...                
-            string outFolder = outputFolder;
-            var outputDir = new DirectoryInfo(outFolder);
+            var outputDir = new DirectoryInfo(outputFolder);
             if (!outputDir.Exists)
             {
-                _t.AddToLog("Creating target folder: " + outFolder);
+                _t.AddToLog("Creating target folder: " + outputFolder);
                 outputDir.Create();
             }
 
-            targetFile = Path.Combine(outFolder, Path.GetFileName(targetFile));
+            targetFile = Path.Combine(outputFolder, Path.GetFileName(targetFile));
 
             var docs = this.GetProjectAccessor("", file.ExternalId);
 
@@ -66,29 +65,27 @@ namespace Clarity.TaskPlugInUtility
 
         public DownloadData CreateDownloadData(string fileFrom, string fileTo, bool includeLinks)
         {
-            var downloadData = new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, null, _t.AddToLog);
-            return (downloadData);
+            return new DownloadData(fileFrom, fileTo, new FileDependenciesNullObject(), false, false, null, _t.AddToLog);
         }
 
         public IProjectFileAccessor GetProjectAccessor(string linkPath = "", string mId = "")
         {
-            string api = "";
-            string hub = "";
+            string externalProjectId = "";
+            string projName = "";
             string hubType = "projects:autodesk.core:Project";
-            string docId = "";
-            string proj = "";
-            string relativeID = "";
+            string hubId = "";
+            string hubName = "";
+            string region = "";
             string bim360ContainerDataVersionFileId = "";
 
-            var t = _t;
-            TaskParameterUtilities.GetC4RParameters(_t, ref api, ref hub, ref hubType, ref proj, ref docId, ref relativeID, ref bim360ContainerDataVersionFileId);
+            TaskParameterUtilities.GetC4RParameters(_t, ref externalProjectId, ref projName, ref hubType, ref hubName, ref hubId, ref region, ref bim360ContainerDataVersionFileId);
 
             if(!string.IsNullOrEmpty(mId))
             {
                 bim360ContainerDataVersionFileId = mId;
             }
 
-            if (!FileAccessorTaskUtils.IsBIM360DOCS(api, hubType))
+            if (!FileAccessorTaskUtils.IsBIM360DOCS(externalProjectId, hubType))
             {
                 throw new ClarityException("Document does not seem to be BIM360 but is being used in a BIM360 file accessor.", TaskErrorCodes.ClarityErrorCode.ClaritySetupError);
             }
@@ -101,13 +98,13 @@ namespace Clarity.TaskPlugInUtility
 
             FileAccessorProjectData fileAccessorProjectData = null;
 
-            if(FileAccessorTaskUtils.IsBIM360DOCS(api, hubType) && !string.IsNullOrEmpty(bim360ContainerDataVersionFileId))
+            if(FileAccessorTaskUtils.IsBIM360DOCS(externalProjectId, hubType) && !string.IsNullOrEmpty(bim360ContainerDataVersionFileId))
             {
-                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionModelId(hub, api, relativeID, proj, docId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, bim360ContainerDataVersionFileId);
+                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionModelId(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, bim360ContainerDataVersionFileId);
             }
             else
             {
-                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(hub, api, relativeID, proj, docId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, t.Target);
+                fileAccessorProjectData = BIM360FileAccessorProjectData.getDataForBIM360ConnectionTarget(projName, externalProjectId, region, hubName, hubId, TaskParameterUtilities.GetClarityProjectId(_t), _centralServer, _t.Target);
             }
 
             if (fileAccessorProjectData == null)
@@ -115,7 +112,7 @@ namespace Clarity.TaskPlugInUtility
                 throw new Cohort.PluginAPI.ClarityException("Invalid BIM360FileAccessorProjectData object!", TaskErrorCodes.ClarityErrorCode.BIM360GeneralError, Task.TargetErrorType.Revit);
             }
 
-            _myFA.DefaultLogFunction = t.AddToLog;
+            _myFA.DefaultLogFunction = _t.AddToLog;
 
             _myFA.InitializeProjectData(fileAccessorProjectData);
 

@@ -26,11 +26,11 @@ namespace Clarity.TaskPlugInUtility
             {
                 return "";
             }
-            string parsedModelGuidTwo = t.GetParameterValue("CLARITY.BIM360MODELGUID", "");
+            string parsedBim360ModelGuid = t.GetParameterValue("CLARITY.BIM360MODELGUID", "");
             string parsedModelGuid = t.GetParameterValue("MODELGUID", "");
-            if (!String.IsNullOrEmpty(parsedModelGuidTwo))
+            if (!String.IsNullOrEmpty(parsedBim360ModelGuid))
             {
-                return parsedModelGuidTwo;
+                return parsedBim360ModelGuid;
             }
             return parsedModelGuid;
         }
@@ -44,11 +44,11 @@ namespace Clarity.TaskPlugInUtility
             {
                 return "";
             }
-            string parsedProjectGuidTwo = t.GetParameterValue("CLARITY.BIM360PROJECTGUID", "");
+            string parsedBim360ProjectGuid = t.GetParameterValue("CLARITY.BIM360PROJECTGUID", "");
             string parsedProjectGuid = t.GetParameterValue("PROJECTGUID", "");
-            if (!String.IsNullOrEmpty(parsedProjectGuidTwo))
+            if (!String.IsNullOrEmpty(parsedBim360ProjectGuid))
             {
-                return parsedProjectGuidTwo;
+                return parsedBim360ProjectGuid;
             }
             return parsedProjectGuid;
         }
@@ -64,7 +64,7 @@ namespace Clarity.TaskPlugInUtility
 
         public static string GetExternalProjectId(Task t)
         {
-            var externalId = GetTaskParameterValue(t, "CLARITY.EXTERNALPROJECTID", "");
+            var externalId = GetTaskParameterValue(t, ParameterConsts.EXTERNAL_DS_PROJECT, "");
             if (String.IsNullOrEmpty(externalId) || externalId.ToUpper() == "ERROR")
             {
                 externalId = t.ExternalProjectId;
@@ -79,14 +79,14 @@ namespace Clarity.TaskPlugInUtility
         public static bool IsLiveModelEnabled(Task t)
         {
 
-            var useWorkingCopy = TaskParameterUtilities.GetTaskParameterBool(t, "USE WORKING COPY IN BIM360", false);
-            var useLiveModel = TaskParameterUtilities.GetTaskParameterBool(t, "OPEN LIVE MODEL", false);
+            var useWorkingCopy = TaskParameterUtilities.GetTaskParameterBool(t, Clarity.DistributedTasks.ParameterConsts.USE_WORKING_COPY_OBSOLETE, false);
+            var useLiveModel = TaskParameterUtilities.GetTaskParameterBool(t, Clarity.DistributedTasks.ParameterConsts.OPEN_LIVE_MODEL, false);
             return useWorkingCopy || useLiveModel;
         }
 
         public static string GetClarityProjectId(Task t)
         {
-            var externalId = GetTaskParameterValue(t, "CLARITY.PROJECTEXTERNALID", "");
+            var externalId = GetTaskParameterValue(t, ParameterConsts.CLARITY_PROJECT, "");
             if (String.IsNullOrEmpty(externalId))
             {
                 throw new ApplicationException("The clarity project id for task was not set??");
@@ -120,8 +120,6 @@ namespace Clarity.TaskPlugInUtility
 
         public static string GetModelIdentFromTask(Task t, string existingIdent)
         {
-            string ident;
-
             if (t == null) { return existingIdent; }//keep using working dir
             if (!t.TargetType.StartsWith("BIM360")) { return existingIdent; }//keep using working dir
 
@@ -138,13 +136,9 @@ namespace Clarity.TaskPlugInUtility
                 projCloudGuid = Guid.Empty.ToString();
             }                 
 
-            ident = @"CLD:\\{" + projCloudGuid + @"}" + t.GetParameterValue("Clarity.SkyscraperProjectName", @"(name)") +
+            return @"CLD:\\{" + projCloudGuid + @"}" + t.GetParameterValue("Clarity.SkyscraperProjectName", @"(name)") +
                          @"\{" + existingCloudGuid + @"}" +
                          Path.GetFileName(t.Target);
-
-            return ident;
-
-
         }
 
         /// <summary>

@@ -294,7 +294,7 @@ namespace Clarity.TaskPlugInUtility
             
             if(DeleteBeforeZip)
             {
-                Clarity.SysUtils.SysIOExtension.DeleteFileImpersonating(zipName, "pre-existing zip file", new Action<string,bool>(t.AddToLog), t.IsImpersonating());
+                Clarity.SysUtils.SysIOExtension.DeleteFileImpersonating(zipName, "pre-existing zip file", t.AddToLog, t.IsImpersonating());
             }
 
             long originalSize = getFolderSize(folderOfFiles);
@@ -321,8 +321,8 @@ namespace Clarity.TaskPlugInUtility
                 }
                 foreach (string dir in Directory.GetDirectories(folderOfFiles))
                 {
-                    string dU = dir.ToUpper();
-                    if (excludeFolders.Any(s => dU.Contains(s)))
+                    string dirUpper = dir.ToUpper();
+                    if (excludeFolders.Any(s => dirUpper.Contains(s)))
                     {
                         //skip this directory
                         continue;
