@@ -137,9 +137,9 @@ namespace Cohort.PluginAPI
                 //305 Forge error
                 if (errMsg.ToUpper().Contains("FORGE"))
                 {
-                    return 305;
+                    return (int)ClarityErrorCode.BIM360ForgeError;
                 }
-                return 1;
+                return (int)ClarityErrorCode.ClarityGeneralError;
             }
         }
 
