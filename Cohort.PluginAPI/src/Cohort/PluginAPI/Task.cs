@@ -309,14 +309,13 @@ namespace Cohort.PluginAPI
             try
             {
                 String parsedResult = "";
-                var current = _task;
                 if (_manager == null)
                 {
                     _manager = DistributedTasksFactory.GetTaskManager(Server, "ClarityRevitTaskServer", (m) => AddToLog(m, false));
                 }
                 if (_manager != null)
                 {
-                    parsedResult = _manager.GetSettingsMgr()?.ParseServerUrl(current, pattern);
+                    parsedResult = _manager.GetSettingsMgr()?.ParseServerUrl(_task, pattern);
                 }
                 return parsedResult;
             }
