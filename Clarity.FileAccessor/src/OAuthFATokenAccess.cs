@@ -226,7 +226,7 @@ namespace Clarity.FileAccessor
             {
                 lock (_RefreshLock)
                 {
-                    Token priorToken = (Token)this.getLatestAuthToken();
+                    Token priorToken = this.getLatestAuthToken();
                     if (priorToken != null)
                     {
                         if (priorToken.RefreshToken == null)
@@ -267,7 +267,7 @@ namespace Clarity.FileAccessor
                         oAuthManager.RefreshOAuthTokenForProject(_projectId, this.OAuthTokenIdentifier);
                     }
 
-                    ProgressiveWait.Wait(Convert.ToInt32(this.WaitTimeInSeconds * 1000),
+                    ProgressiveWait.Wait(this.WaitTimeInSeconds * 1000,
                     () => checkLatestAuthToken(priorToken) != null,
                     (m) => { this.log(m, false); },
                     "refreshed " + this.OAuthTokenIdentifier + " oAuth token");
@@ -295,7 +295,7 @@ namespace Clarity.FileAccessor
         /// <returns></returns>
         private Token checkLatestAuthToken(Token priorToken)
         {
-            Token newToken = (Token)this.getLatestAuthToken();
+            Token newToken = this.getLatestAuthToken();
             if (newToken == null || priorToken == null)
             {
                 return newToken;

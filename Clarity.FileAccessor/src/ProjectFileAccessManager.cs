@@ -300,7 +300,7 @@ namespace Clarity.FileAccessor
             if (projectDict.Count != this.AvailableNumberOfFileAccessors)
                 throw new ApplicationException("Project file accessor dictionary initializion failure!  Missing items: " +
                     string.Format("{0} {1} {2} found, ", projectDict.Count, Environment.NewLine, string.Join(",", projectDict.Keys)) +
-                    string.Format($"{this.AvailableNumberOfFileAccessors} expected"));
+                    $"{this.AvailableNumberOfFileAccessors} expected");
 
             return projectDict;
         }
