@@ -193,13 +193,13 @@ namespace Clarity.FileAccessor
             {
                 this.AddOrSet(fullFilename, false);
             }
-            DownloadedFile DF = null;
-            Files.TryGetValue(filename, out DF);
-            if (DF == null)
+            DownloadedFile downloadedFile = null;
+            Files.TryGetValue(filename, out downloadedFile);
+            if (downloadedFile == null)
             {
                 return;
             }
-            DF.VisitedLinks = visited;
+            downloadedFile.VisitedLinks = visited;
         }
 
         /// <summary>
@@ -230,13 +230,13 @@ namespace Clarity.FileAccessor
         /// </returns>
         public bool NeedsVisiting(string filename)
         {
-            string Filename = System.IO.Path.GetFileName(filename).ToUpper();
-            if (!Files.ContainsKey(Filename))
+            string fileKey = System.IO.Path.GetFileName(filename).ToUpper();
+            if (!Files.ContainsKey(fileKey))
             {
                 return true;
             }
             DownloadedFile fileVisited = null;
-            Files.TryGetValue(Filename, out fileVisited);
+            Files.TryGetValue(fileKey, out fileVisited);
             if (fileVisited == null)
             {
                 return false;

@@ -323,12 +323,12 @@ namespace Clarity.FileAccessor
         /// <summary>
         /// Logs the message.
         /// </summary>
-        /// <param name="v">The v.</param>
-        private void log(string v, bool showInTask)
+        /// <param name="message">The message.</param>
+        private void log(string message, bool showInTask)
         {
             if (this._log != null)
             {
-                this._log(v, showInTask);
+                this._log(message, showInTask);
             }
         }
 

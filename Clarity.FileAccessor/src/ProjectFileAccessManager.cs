@@ -105,10 +105,10 @@ namespace Clarity.FileAccessor
 
                 _log?.Invoke("Checking  " + filesToSearch.Count + " libraries in directory " + fileAccessorDir + ".", false);
 
-                int ccount = 0;
+                int libraryIndex = 0;
                 foreach (var file in filesToSearch)
                 {
-                    _log?.Invoke(string.Format("Checking library {0}/{1} = {2}", ccount++, filesToSearch.Count, file.Name), false);
+                    _log?.Invoke(string.Format("Checking library {0}/{1} = {2}", libraryIndex++, filesToSearch.Count, file.Name), false);
 
                     //has to be fa or server to check
                     if (file.Name.Contains("FileAccessor") ||
